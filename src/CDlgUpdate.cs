@@ -64,7 +64,7 @@ namespace Honeywell.ValveTool
 			{
 				// With no start folder given, the default is the user's Personal shell folder read
 				// from HKCU.
-				RegistryKey rkBase		= RegistryKey.OpenRemoteBaseKey(RegistryHive.CurrentUser, "");
+				RegistryKey rkBase		= Registry.CurrentUser;
 				RegistryKey rkSub		= rkBase.OpenSubKey(m_strRegistry); 
 				m_szDefaultPath			= (string)rkSub.GetValue(m_strRegistryPersonal,m_szDefaultPath);
 			}

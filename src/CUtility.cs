@@ -3055,7 +3055,7 @@ namespace Honeywell.ValveTool {
 			// Each value falls back to its built-in default when the registry has none. Empty
 			// values are reset after the checks, but a bad format is reported first.
 			try {				
-				RegistryKey rkValve = RegistryKey.OpenRemoteBaseKey(RegistryHive.CurrentUser, "");
+				RegistryKey rkValve = Registry.CurrentUser;
 				
 				RegistryKey skValveStart = rkValve.OpenSubKey(CApplicationConstants.KEY_VALVETOOL);
 
@@ -3072,7 +3072,7 @@ namespace Honeywell.ValveTool {
 				// uses the same name.
 				m_strPower = (string)skValveStart.GetValue(CApplicationConstants.VALUE_VOLTAGE, m_strPower);
 
-				rkValve = RegistryKey.OpenRemoteBaseKey(RegistryHive.CurrentUser, "");
+				rkValve = Registry.CurrentUser;
 
 				skValveStart = rkValve.OpenSubKey(CApplicationConstants.KEY_VALVETOOL);
 
@@ -3154,7 +3154,7 @@ namespace Honeywell.ValveTool {
 
 				m_strLanguage = strLanguage;
 
-				RegistryKey rkValve = RegistryKey.OpenRemoteBaseKey(RegistryHive.CurrentUser, "");
+				RegistryKey rkValve = Registry.CurrentUser;
 				
 				RegistryKey skValveStart = rkValve.OpenSubKey(CApplicationConstants.KEY_VALVETOOL, true);
 
@@ -3170,7 +3170,7 @@ namespace Honeywell.ValveTool {
 				skValveStart.SetValue(CApplicationConstants.VALUE_VOLTAGE, m_strPower);
 
 				try {
-					rkValve = RegistryKey.OpenRemoteBaseKey(RegistryHive.CurrentUser, "");
+					rkValve = Registry.CurrentUser;
 
 					skValveStart = rkValve.OpenSubKey(CApplicationConstants.KEY_VALVETOOL, true);
 

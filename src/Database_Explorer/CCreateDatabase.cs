@@ -662,9 +662,26 @@ namespace Honeywell.ValveTool.Database_Explorer
 			return true;
 		}
 
+		/// <summary>
+		/// Builds the database on the first start: the login opens the new file, then the tables
+		/// are created and filled from the csv folder, and the column lists are loaded as on
+		/// ConnectUser. Each step shows its own message when it fails.
+		/// </summary>
 		public bool CreateDB(string strDBName, string strUser, string strPassword, string strAdmin, string strAdminPassword, string strDatabasePath)
 		{
-			return true;
+			m_strDBName = strDBName;
+			m_strDatabasePath = strDatabasePath;
+
+			if(m_sqlConnection == null)
+				m_sqlConnection = new SQLiteConnection();
+
+			if(!LoginConnection(ref m_sqlConnection, ref m_strConnectString))
+				return false;
+
+			if(!CreateCSVIndependentTables() || !CreateCSVTables() || !FillTables(strDBName) || !AlterTables())
+				return false;
+
+			return ConnectUser(strDBName, strUser, strPassword);
 		}
 
 		/// <summary>
@@ -850,7 +867,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 						"." +
 						CDatabaseConstants.CSV;
 
-					if(alFiles.Contains(szFileName))
+					if(alFiles.Contains(szFileName.Replace('\\', Path.DirectorySeparatorChar)))
 					{
 						m_strCSVFileName = szFileName;
 

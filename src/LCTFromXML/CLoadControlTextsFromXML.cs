@@ -37,6 +37,17 @@ namespace Honeywell.ValveTool.LCTFromXML
         public ArrayList m_alDefaultTemperatureMOPValues= null;
         public ArrayList m_alDefaultMOPOhneValues       = null;
 
+        /// <summary>
+        /// Section indexes of GetCTDocumentPartNode for the lists that CUtility loads: the units
+        /// are System options, the tool tips DlgValveTool controls, the messages ErrorMessages.
+        /// </summary>
+        public struct CTYPE
+        {
+            public const int UNITS          = 2;
+            public const int TOOLTIPS       = 3;
+            public const int ERRORMESSAGES  = 6;
+        }
+
 
         //*****************************************************
         /// <summary>

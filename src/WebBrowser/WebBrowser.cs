@@ -185,7 +185,7 @@ namespace Honeywell.ValveTool.WebBrowser {
         /// </summary>
         protected NavigateComplete2EventHandler NavigateComplete2;
         public virtual void RaiseNavigateComplete2(object pDisp, object URL) {
-            NavigateComplete2EventArgs e = new NavigateComplete2EventArgs(pDisp, URL);
+            NavigateComplete2EventArgs e = new NavigateComplete2EventArgs(pDisp, URL as string);
             if (NavigateComplete2 != null) NavigateComplete2(this, e);
         }
         public DocumentCompleteEventHandler DocumentComplete;
