@@ -192,6 +192,7 @@ namespace Honeywell.ValveTool
 		private MenuItem NewMenuItem(string strName, EventHandler ehClick)
 		{
 			MenuItem menuNew = new MenuItem(strName);
+			menuNew.Name = strName;
 			if(ehClick != null)
 				menuNew.Click += ehClick;
 			return menuNew;
@@ -208,11 +209,13 @@ namespace Honeywell.ValveTool
 			this.menuDbUpdate = NewMenuItem("menuDbUpdate", new EventHandler(this.menuDbUpdate_Click));
 			this.menuExit = NewMenuItem("menuExit", new EventHandler(this.menuExit_Click));
 			this.menuData = new MenuItem("menuData", new MenuItem[] {this.menuSettings, this.menuDbUpdate, new MenuItem("-"), this.menuExit});
+			this.menuData.Name = "menuData";
 			this.menuOnlineHelp = NewMenuItem("menuOnlineHelp", new EventHandler(this.menuOnlineHelp_Click));
 			this.menuOnlineKatalog = NewMenuItem("menuOnlineKatalog", new EventHandler(this.menuOnlineKatalog_Click));
 			this.menuContact = NewMenuItem("menuContact", new EventHandler(this.menuContact_Click));
 			this.menuAbout = NewMenuItem("menuAbout", new EventHandler(this.menuAbout_Click));
 			this.menuHelp = new MenuItem("menuHelp", new MenuItem[] {this.menuOnlineHelp, this.menuOnlineKatalog, this.menuContact, new MenuItem("-"), this.menuAbout});
+			this.menuHelp.Name = "menuHelp";
 			this.mainMenu = new MainMenu(new MenuItem[] {this.menuData, this.menuHelp});
 			// 
 			// refrigerant and the two kinds of valve
@@ -258,6 +261,7 @@ namespace Honeywell.ValveTool
 			this.rbCapacity.Size = new Size(170, 20);
 			this.rbCapacity.Checked = true;
 			this.txtCapacity = new TextBox();
+			this.txtCapacity.Name = "txtCapacity";
 			this.txtCapacity.Location = new Point(490, 94);
 			this.txtCapacity.Size = new Size(100, 20);
 			this.rbValveSize = new RadioButton();
@@ -293,6 +297,7 @@ namespace Honeywell.ValveTool
 			this.dmuMagSubcooling = NewDomainUpDown(tabMag, "dmuMagSubcooling", 490, 66);
 			this.lblMagCapacity = NewLabel(tabMag, "lblMagCapacity", 320, 94, 170);
 			this.txtMagCapacity = new TextBox();
+			this.txtMagCapacity.Name = "txtMagCapacity";
 			this.txtMagCapacity.Location = new Point(490, 94);
 			this.txtMagCapacity.Size = new Size(100, 20);
 			this.tabMag.Controls.Add(this.txtMagCapacity);
@@ -373,7 +378,7 @@ namespace Honeywell.ValveTool
 		private void TranslateMenu(MenuItem menuItem)
 		{
 			if(menuItem.Text != "-")
-				menuItem.Text = Translate(menuItem.Text, menuItem.Text);
+				menuItem.Text = Translate(menuItem.Name, menuItem.Text);
 		}
 
 		private void TranslateControls(Control cParent)

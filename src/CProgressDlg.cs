@@ -20,9 +20,6 @@ namespace Honeywell.ValveTool
 			m_cuUtility = cUtility;
 			InitializeComponent();
 			InitializeControls();
-
-			if(cParent != null)
-				this.Owner = cParent.FindForm();
 		}
 
 		private void InitializeComponent()

@@ -54,7 +54,9 @@ namespace Honeywell.ValveTool.Tests
 						continue;
 					form.Tag = "answered";
 					seen.Add(form.GetType().Name + ": " + form.Text + ": " + MessageText(form));
-					form.DialogResult = answer(form);
+					// Answered after the tick, so that a dialog the answer opens gets its own tick.
+					Form answered = form;
+					form.BeginInvoke(new Action(() => answered.DialogResult = answer(answered)));
 				}
 			};
 			timer.Start();
@@ -107,6 +109,18 @@ namespace Honeywell.ValveTool.Tests
 			Answer(DialogResult.OK, () => connected = utility.SetConnectionInfo(CUtility.CApplicationConstants.DATABASE_NAME, CUtility.CApplicationConstants.DATABASE_USER_NAME, CUtility.CApplicationConstants.DEFAULT_USER_PASSWORD));
 			Assert.True(connected);
 			return utility;
+		}
+	}
+}
+
+namespace Honeywell.ValveTool.Tests
+{
+	public static class Find
+	{
+		/// <summary>A control of a window by its name.</summary>
+		public static T Control<T>(System.Windows.Forms.Control root, string name) where T : System.Windows.Forms.Control
+		{
+			return (T)root.Controls.Find(name, true)[0];
 		}
 	}
 }
