@@ -619,7 +619,6 @@ namespace Honeywell.ValveTool
 				m_dtResult.Columns.Add("c" + i, typeof(string));
 
 			m_dtResult.Columns.Add("c" + (GRID_COLUMNS - 1), typeof(bool));
-			m_dtResult.DefaultView.AllowNew = false;
 
 			string[] strHeaders = bMag
 				? new string[] {"dcNumber", "dcType", "dcSpannungMag", "dckvWertMag", "dcInlet", "dcOutlet", "dcComment"}

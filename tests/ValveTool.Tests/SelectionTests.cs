@@ -1,0 +1,173 @@
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Honeywell.ValveTool.Tests
+{
+	/// <summary>The valve selection in the main window, on the sample product data.</summary>
+	public class SelectionTests
+	{
+		private static CDlgValveTool Window()
+		{
+			Ui.Connected(true);
+			CDlgValveTool window = CDlgValveTool.Start(new CUtility(null));
+			window.Show();
+			return window;
+		}
+
+		/// <summary>Row kind and order number of each result row.</summary>
+		private static string[] Rows(CDlgValveTool window)
+		{
+			return window.GetResultTable().Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]).ToArray();
+		}
+
+		private static string[] Calculate(CDlgValveTool window, string button)
+		{
+			return Ui.Answer(DialogResult.OK, () => Find.Control<Button>(window, button).PerformClick()).ToArray();
+		}
+
+		[Fact]
+		public void AnExpansionValveQueryListsTheValvesOfTheSizeWithTheirKits()
+		{
+			Ui.Run(() =>
+			{
+				CDlgValveTool window = Window();
+
+				Assert.Empty(Calculate(window, "btExpCalculate"));
+
+				Assert.Equal("3.5", Find.Control<Label>(window, "lblSizeValue").Text);
+				Assert.Equal("96.2 %", Find.Control<Label>(window, "lblDegreeOfLoadValue").Text);
+				Assert.Equal(new[] { "V: TBE-3.5-404", "V: TBE-3.5-404-O", "V: TBEX-L", "O: TBEXO-3.5", "K: TBEXB-ODF", "K: TBEXB-UNF" }, Rows(window));
+				Assert.Equal("Valve body, liquid charge, with orifice and kit", window.GetResultTable().Rows[2][9]);
+
+				// The filters: an external equaliser, then a flare connection, then an angle valve.
+				Find.Control<ComboBox>(window, "cboPressure").SelectedItem = "O";
+				Calculate(window, "btExpCalculate");
+				Assert.Equal(new[] { "V: TBE-3.5-404-O", "V: TBEX-L", "O: TBEXO-3.5", "K: TBEXB-ODF", "K: TBEXB-UNF" }, Rows(window));
+				Find.Control<ComboBox>(window, "cboConnection").SelectedItem = "UNF";
+				Calculate(window, "btExpCalculate");
+				Assert.Equal(new[] { "V: TBEX-L", "O: TBEXO-3.5", "K: TBEXB-UNF" }, Rows(window));
+				Find.Control<ComboBox>(window, "cboConnection").SelectedItem = "";
+				Find.Control<ComboBox>(window, "cboConstruction").SelectedItem = "E";
+				Calculate(window, "btExpCalculate");
+				Assert.Equal(new[] { "V: TBE-3.5-404-O" }, Rows(window));
+
+				// A gas charge with its MOP, and the automatic valve with its pressure range.
+				Find.Control<ComboBox>(window, "cboConstruction").SelectedItem = "";
+				Find.Control<ComboBox>(window, "cboPressure").SelectedItem = "";
+				Find.Control<ComboBox>(window, "cboChargeType").SelectedItem = "Gas charge";
+				Assert.Equal(new[] { "-10", "+15" }, Find.Control<ComboBox>(window, "cboMOP").Items.Cast<string>().ToArray());
+				Calculate(window, "btExpCalculate");
+				Assert.Equal(new[] { "V: TBEX-G-10", "O: TBEXO-3.5", "K: TBEXB-ODF", "K: TBEXB-UNF" }, Rows(window));
+				Assert.Equal("MOP -10°C", window.GetResultTable().Rows[0][4]);
+				Find.Control<ComboBox>(window, "cboChargeType").SelectedItem = "Automatic";
+				Calculate(window, "btExpCalculate");
+				Assert.Equal(new[] { "V: AE-3.5" }, Rows(window));
+				window.Close();
+			});
+		}
+
+		[Fact]
+		public void AnEvaporatingTemperatureBelowTheRefrigerantsLimitIsRefusedWithItsMessage()
+		{
+			Ui.Run(() =>
+			{
+				CDlgValveTool window = Window();
+				Find.Control<DomainUpDown>(window, "dmuEvaporation").Text = "-70";
+
+				string[] seen = Calculate(window, "btExpCalculate");
+
+				Assert.Single(seen);
+				Assert.Contains("evaporating temperature is below the limit", seen[0]);
+				Assert.Empty(Rows(window));
+				Assert.Equal("", Find.Control<Label>(window, "lblSizeValue").Text);
+
+				// A typed text that is no number is refused before any calculation.
+				Find.Control<DomainUpDown>(window, "dmuEvaporation").Text = "abc";
+				seen = Calculate(window, "btExpCalculate");
+				Assert.Contains("Please enter a correct number.", seen.Single());
+				window.Close();
+			});
+		}
+
+		[Fact]
+		public void ASolenoidValveQueryListsValvesAndTheCoilsOfThoseWithoutOne()
+		{
+			Ui.Run(() =>
+			{
+				CDlgValveTool window = Window();
+				window.Controls.OfType<TabControl>().Single().SelectedIndex = 1;
+
+				Assert.Empty(Calculate(window, "btMagCalculate"));
+
+				Assert.Equal(new[] { "V: M10-0.25", "C: ASC-230AC", "V: M20-0.8-230" }, Rows(window));
+
+				// A selected valve shows its actual pressure drop and capacity.
+				CDataGrid grid = (CDataGrid)window.Controls.Cast<Control>().First(c => c is CDataGrid);
+				grid.CurrentCell = new DataGridCell(2, 1);
+				Assert.StartsWith("M20-0.8-230\n", Find.Control<Label>(window, "lblMagValveValue").Text);
+
+				// A bigger capacity takes the servo valve, and a DC voltage its coil.
+				Find.Control<TextBox>(window, "txtMagCapacity").Text = "40";
+				Find.Control<ComboBox>(window, "cboVoltage").SelectedItem = "24 V DC";
+				Calculate(window, "btMagCalculate");
+				Assert.Equal(new[] { "V: MS-2.5", "C: ASC-24DC" }, Rows(window));
+				window.Close();
+			});
+		}
+
+		[Fact]
+		public void TickedRowsReachTheClipboardAndAnEmptySelectionReturnsItsCode()
+		{
+			Ui.Run(() =>
+			{
+				CDlgValveTool window = Window();
+				CUtility utility = (CUtility)typeof(CDlgValveTool).GetField("m_cuUtility", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(window);
+				Calculate(window, "btExpCalculate");
+				DataTable table = window.GetResultTable();
+				int result = 0;
+
+				var seen = Ui.Answer(DialogResult.OK, () => result = utility.LoadToClipboard(table, "\t"));
+				Assert.Equal((int)CUtility.eCLIPBOARD_ERRORS.NO_SELECTED_ITEM, result);
+				Assert.Contains("No row is selected.", seen.Single());
+
+				table.Rows[0][14] = true;
+				table.Rows[3][14] = true;
+				Assert.Equal((int)CUtility.eCLIPBOARD_ERRORS.OK, utility.LoadToClipboard(table, "\t"));
+				string[] lines = ((string)Clipboard.GetDataObject().GetData(DataFormats.Text)).Split(new[] { "\r\n" }, System.StringSplitOptions.RemoveEmptyEntries);
+				Assert.Equal(2, lines.Length);
+				Assert.StartsWith("TBE-3.5-404\tTBE\t", lines[0]);
+				Assert.StartsWith("TBEXO-3.5\tTBEXO\t", lines[1]);
+
+				seen = Ui.Answer(DialogResult.OK, () => result = utility.LoadToClipboard(new DataTable(), "\t"));
+				Assert.Equal((int)CUtility.eCLIPBOARD_ERRORS.NO_DATA_IN_GRID, result);
+				Assert.Contains("The table is empty.", seen.Single());
+				window.Close();
+			});
+		}
+
+		[Fact]
+		public void PreviewPDFFindsTheCatalogueOfTheTypeAndLanguage()
+		{
+			Ui.Run(() =>
+			{
+				CUtility utility = Ui.Connected();
+				bool found = false;
+
+				// The catalogue is found; this host has no viewer for it, so its message follows.
+				var seen = Ui.Answer(DialogResult.OK, () => found = utility.PreviewPDF("en", "TBE"));
+				Assert.True(found);
+				Assert.Contains("No program to show the PDF catalogue was found.", seen.Single());
+
+				// German catalogues carry the code "ge".
+				Ui.Answer(DialogResult.OK, () => found = utility.PreviewPDF("de", "TBEX"));
+				Assert.True(found);
+				Ui.Answer(DialogResult.OK, () => found = utility.PreviewPDF("fr", "TBEX"));
+				Assert.False(found);
+				Ui.Answer(DialogResult.OK, () => found = utility.PreviewPDF("en", "M10"));
+				Assert.False(found);
+			});
+		}
+	}
+}
