@@ -630,7 +630,9 @@ namespace Honeywell.ValveTool
 			for(int i = 0; i < strHeaders.Length; i++)
 				AddGridColumn(dgtStyle, new DataGridTextBoxColumn(), "c" + (i + 1), Translate(strHeaders[i], strHeaders[i]), i == 0 ? 95 : (i == strHeaders.Length - 1 ? 170 : 58));
 
-			AddGridColumn(dgtStyle, new DataGridBoolColumn(), "c" + (GRID_COLUMNS - 1), Translate(m_cuUtility.GetXMLAttrib().m_strValuedcCount, ""), 45);
+			DataGridBoolColumn dgbSelect = new DataGridBoolColumn();
+			dgbSelect.AllowNull = false;
+			AddGridColumn(dgtStyle, dgbSelect, "c" + (GRID_COLUMNS - 1), Translate(m_cuUtility.GetXMLAttrib().m_strValuedcCount, ""), 45);
 			dgResult.TableStyles.Clear();
 			dgResult.TableStyles.Add(dgtStyle);
 			dgResult.DataSource = m_dtResult;

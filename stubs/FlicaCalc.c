@@ -5,13 +5,16 @@
  * Units are those CUtility converts to: capacity in W, temperatures in degrees C, pressures in bar.
  */
 #include <math.h>
+#include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 
 #define NEW_LIQUID 32
 
-/* The texts of Set_MessagesContants, kept for the library's own messages. */
+/* The texts of Set_MessagesContants, kept for the library's own messages; the last one tells
+   that an expansion valve was not calculated. */
 static char *messages[27];
+#define MESSAGE_CALC_EXPANS 26
 
 /* The constants of Set_NewLiquidContants for the liquid they were given for. */
 static struct {
@@ -88,6 +91,8 @@ void calc_expans(int iMittel, int iEl_Vent, float fQ0_soll, float fTc, float fT0
 			return;
 		}
 	}
+	if (messages[MESSAGE_CALC_EXPANS] != NULL)
+		fprintf(stderr, "%s\n", messages[MESSAGE_CALC_EXPANS]);
 }
 
 /* Solenoid valve of flow factor fKv at the pressure drop fDp: fQoIst (in: the requested capacity)
