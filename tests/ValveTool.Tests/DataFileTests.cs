@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Linq;
 using System.Reflection;
 using Xunit;
 
@@ -19,8 +20,8 @@ namespace Honeywell.ValveTool.Tests
 
 				Assert.Empty(seen);
 				Assert.EndsWith(file, utility.GetActualXML().GetXMLFileNamePath());
-				Assert.Contains("English", utility.GetSettingLanguages().Keys.Cast());
-				Assert.Contains("Deutsch", utility.GetSettingLanguages().Keys.Cast());
+				Assert.Contains("English", utility.GetSettingLanguages().Keys.Cast<object>());
+				Assert.Contains("Deutsch", utility.GetSettingLanguages().Keys.Cast<object>());
 				Assert.Equal(0.001f, ((CUtility.SUnits)utility.GetDemandUnits()["kW"]).fUnit);
 				Assert.NotNull(utility.GetPressureUnits()["bar"]);
 				Assert.NotNull(utility.GetTemperatureUnits()["°C"]);
@@ -51,15 +52,6 @@ namespace Honeywell.ValveTool.Tests
 				Assert.Equal("4.8", utility.ConvertFloat("4.75"));
 				Assert.Equal("3.5", utility.ConvertFloat("3.5"));
 			});
-		}
-	}
-
-	internal static class Extensions
-	{
-		public static System.Collections.Generic.IEnumerable<object> Cast(this ICollection collection)
-		{
-			foreach(object item in collection)
-				yield return item;
 		}
 	}
 }

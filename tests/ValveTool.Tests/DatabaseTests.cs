@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -19,10 +20,7 @@ namespace Honeywell.ValveTool.Tests
 		{
 			Ui.Run(() =>
 			{
-				Ui.ResetSettings("en;English");
-				if(File.Exists(Ui.DatabaseFile))
-					File.Delete(Ui.DatabaseFile);
-				CUtility first = new CUtility(null);
+				CUtility first = Ui.Start(true);
 				bool connected = false;
 
 				var seen = Ui.Answer(DialogResult.OK, () => connected = Connect(first));
@@ -47,10 +45,7 @@ namespace Honeywell.ValveTool.Tests
 		{
 			Ui.Run(() =>
 			{
-				Ui.ResetSettings("en;English");
-				if(File.Exists(Ui.DatabaseFile))
-					File.Delete(Ui.DatabaseFile);
-				CUtility utility = new CUtility(null);
+				CUtility utility = Ui.Start(true);
 				bool connected = true;
 
 				Ui.Answer(DialogResult.Cancel, () => connected = Connect(utility));
@@ -113,15 +108,6 @@ namespace Honeywell.ValveTool.Tests
 				Assert.Equal("2", utility.GetDBVersion());
 				Directory.Delete(folder, true);
 			});
-		}
-	}
-
-	internal static class RowExtensions
-	{
-		public static System.Collections.Generic.IEnumerable<DataRow> Cast<T>(this DataRowCollection rows)
-		{
-			foreach(DataRow row in rows)
-				yield return row;
 		}
 	}
 }

@@ -97,14 +97,20 @@ namespace Honeywell.ValveTool.Tests
 			get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Honeywell", "ValveTool.db"); }
 		}
 
-		/// <summary>A CUtility in English whose database is built from csv/ (when there is none)
-		/// or opened, as the start does.</summary>
-		public static CUtility Connected(bool newDatabase = false)
+		/// <summary>A CUtility in English, without a database when one is asked for.</summary>
+		public static CUtility Start(bool newDatabase)
 		{
 			ResetSettings("en;English");
 			if(newDatabase && File.Exists(DatabaseFile))
 				File.Delete(DatabaseFile);
-			CUtility utility = new CUtility(null);
+			return new CUtility(null);
+		}
+
+		/// <summary>A CUtility in English whose database is built from csv/ (when there is none)
+		/// or opened, as the start does.</summary>
+		public static CUtility Connected(bool newDatabase = false)
+		{
+			CUtility utility = Start(newDatabase);
 			bool connected = false;
 			Answer(DialogResult.OK, () => connected = utility.SetConnectionInfo(CUtility.CApplicationConstants.DATABASE_NAME, CUtility.CApplicationConstants.DATABASE_USER_NAME, CUtility.CApplicationConstants.DEFAULT_USER_PASSWORD));
 			Assert.True(connected);
