@@ -57,7 +57,7 @@ namespace Honeywell.ValveTool.Tests
 				// The window follows at once: German texts, capacity in W.
 				Assert.Equal("&Datei", window.Menu.MenuItems[0].Text);
 				Assert.Equal("4500", Find.Control<TextBox>(window, "txtCapacity").Text);
-				Assert.Equal("145", Find.Control<DomainUpDown>(window, "dmuPressureDrop").Items[0]);
+				Assert.Equal("145.04", Find.Control<DomainUpDown>(window, "dmuPressureDrop").Items[0]);
 				window.Close();
 
 				CUtility next = new CUtility(null);

@@ -69,6 +69,30 @@ namespace Honeywell.ValveTool.Tests
 		}
 
 		[Fact]
+		public void APressureDropInKPaGivesTheSameValvesAsTheSameDropInBar()
+		{
+			Ui.Run(() =>
+			{
+				Ui.Connected(true);
+				Microsoft.Win32.Registry.CurrentUser.CreateSubKey(CUtility.CApplicationConstants.KEY_VALVETOOL).SetValue(CUtility.CApplicationConstants.VALUE_PRESSURE, "kPa");
+				CDlgValveTool window = CDlgValveTool.Start(new CUtility(null));
+				window.Show();
+
+				// 150 kPa is the 1.5 bar of the expansion valve test, 35 kPa the 0.35 bar of the solenoid valve test.
+				Assert.Equal("150", Find.Control<DomainUpDown>(window, "dmuPressureDrop").Text);
+				Assert.Empty(Calculate(window, "btExpCalculate"));
+				Assert.Equal("3.5", Find.Control<Label>(window, "lblSizeValue").Text);
+				Assert.Equal("V: TBE-3.5-404", Rows(window)[0]);
+
+				window.Controls.OfType<TabControl>().Single().SelectedIndex = 1;
+				Assert.Equal("35", Find.Control<DomainUpDown>(window, "dmuMagPressureDrop").Text);
+				Assert.Empty(Calculate(window, "btMagCalculate"));
+				Assert.Equal(new[] { "V: M10-0.25", "C: ASC-230AC", "V: M20-0.8-230" }, Rows(window));
+				window.Close();
+			});
+		}
+
+		[Fact]
 		public void AnEvaporatingTemperatureBelowTheRefrigerantsLimitIsRefusedWithItsMessage()
 		{
 			Ui.Run(() =>
