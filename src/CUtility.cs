@@ -1001,13 +1001,14 @@ namespace Honeywell.ValveTool {
 				return (int)eCLIPBOARD_ERRORS.NO_DATA_IN_GRID;
 			}
 
-			// The clipboard is read back to check that the text arrived unchanged. OK is returned
+			// The clipboard is read back as Unicode text (Mono turns letters outside ASCII into "?" in
+			// plain Text) to check that the text arrived unchanged. OK is returned
 			// only on an exact match.
 			IDataObject iDataObject = Clipboard.GetDataObject();
 
-			if(iDataObject.GetDataPresent(DataFormats.Text)) {
+			if(iDataObject.GetDataPresent(DataFormats.UnicodeText)) {
 
-				string strLoadClipBoard = (string)iDataObject.GetData(DataFormats.Text);
+				string strLoadClipBoard = (string)iDataObject.GetData(DataFormats.UnicodeText);
 
 				if(strLoadClipBoard == strClipboardData && strClipboardData != "") {
 					return (int)eCLIPBOARD_ERRORS.OK;

@@ -8,9 +8,10 @@ namespace Honeywell.ValveTool.Tests
 	/// <summary>The valve selection in the main window, on the sample product data.</summary>
 	public class SelectionTests
 	{
-		private static CDlgValveTool Window()
+		private static CDlgValveTool Window(string language = "en;English")
 		{
 			Ui.Connected(true);
+			Ui.ResetSettings(language);
 			CDlgValveTool window = CDlgValveTool.Start(new CUtility(null));
 			window.Show();
 			return window;
@@ -142,11 +143,11 @@ namespace Honeywell.ValveTool.Tests
 		}
 
 		[Fact]
-		public void TickedRowsReachTheClipboardAndAnEmptySelectionReturnsItsCode()
+		public void TickedGermanRowsReachTheClipboardUnchangedAndAnEmptySelectionReturnsItsCode()
 		{
 			Ui.Run(() =>
 			{
-				CDlgValveTool window = Window();
+				CDlgValveTool window = Window("de;Deutsch");
 				CUtility utility = (CUtility)typeof(CDlgValveTool).GetField("m_cuUtility", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(window);
 				Calculate(window, "btExpCalculate");
 				DataTable table = window.GetResultTable();
@@ -154,19 +155,22 @@ namespace Honeywell.ValveTool.Tests
 
 				var seen = Ui.Answer(DialogResult.OK, () => result = utility.LoadToClipboard(table, "\t"));
 				Assert.Equal((int)CUtility.eCLIPBOARD_ERRORS.NO_SELECTED_ITEM, result);
-				Assert.Contains("No row is selected.", seen.Single());
+				Assert.Contains("Es ist keine Zeile ausgewählt.", seen.Single());
 
 				table.Rows[0][14] = true;
-				table.Rows[3][14] = true;
-				Assert.Equal((int)CUtility.eCLIPBOARD_ERRORS.OK, utility.LoadToClipboard(table, "\t"));
-				string[] lines = ((string)Clipboard.GetDataObject().GetData(DataFormats.Text)).Split(new[] { "\r\n" }, System.StringSplitOptions.RemoveEmptyEntries);
+				table.Rows[4][14] = true;
+				seen = Ui.Answer(DialogResult.OK, () => result = utility.LoadToClipboard(table, "\t"));
+				Assert.Empty(seen);
+				Assert.Equal((int)CUtility.eCLIPBOARD_ERRORS.OK, result);
+				string[] lines = ((string)Clipboard.GetDataObject().GetData(DataFormats.UnicodeText)).Split(new[] { "\r\n" }, System.StringSplitOptions.RemoveEmptyEntries);
 				Assert.Equal(2, lines.Length);
 				Assert.StartsWith("TBE-3.5-404\tTBE\t", lines[0]);
-				Assert.StartsWith("TBEXO-3.5\tTBEXO\t", lines[1]);
+				Assert.StartsWith("TBEXB-ODF\tTBEXB\t", lines[1]);
+				Assert.Contains("\tAnschlusssatz, Lötanschluss\t", lines[1]);
 
 				seen = Ui.Answer(DialogResult.OK, () => result = utility.LoadToClipboard(new DataTable(), "\t"));
 				Assert.Equal((int)CUtility.eCLIPBOARD_ERRORS.NO_DATA_IN_GRID, result);
-				Assert.Contains("The table is empty.", seen.Single());
+				Assert.Contains("Die Tabelle ist leer.", seen.Single());
 				window.Close();
 			});
 		}
