@@ -3185,12 +3185,22 @@ namespace Honeywell.ValveTool {
 				catch {
 				}
 
-				// The language XML is reloaded only when the language has changed.
+				// The language XML is reloaded only when the language has changed, and with it the
+				// texts that the constructor loaded from it.
 				if(strOldLanguage != m_strLanguage) {
 					string[] strSplitResult = strLanguage.Split(CApplicationConstants.LANGSPLIT);
 
 					if(!m_clXML.LoadCTDocument(Application.StartupPath + CApplicationConstants.DIRECTORY_DELIMITER + CUtility.CApplicationConstants.VALUE_LANGUAGE + CApplicationConstants.DIRECTORY_DELIMITER  + strSplitResult[0] + CApplicationConstants.XML_EXTENSION))
 						return false;
+
+					LoadErrorMessages();
+
+					if(!LoadSettingUnits())
+						return false;
+
+					LoadToolTips();
+
+					SetMessages();
 				}
 			}
 			catch (Exception Exp) {

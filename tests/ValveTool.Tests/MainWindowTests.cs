@@ -54,10 +54,16 @@ namespace Honeywell.ValveTool.Tests
 					return DialogResult.OK;
 				}, () => window.Menu.MenuItems[0].MenuItems[0].PerformClick());
 
-				// The window follows at once: German texts, capacity in W.
+				// The window follows at once: German texts, capacity in W, German messages and row kinds.
 				Assert.Equal("&Datei", window.Menu.MenuItems[0].Text);
 				Assert.Equal("4500", Find.Control<TextBox>(window, "txtCapacity").Text);
 				Assert.Equal("145.04", Find.Control<DomainUpDown>(window, "dmuPressureDrop").Items[0]);
+				Find.Control<TextBox>(window, "txtCapacity").Text = "abc";
+				var seen = Ui.Answer(DialogResult.OK, () => Find.Control<Button>(window, "btExpCalculate").PerformClick());
+				Assert.Contains("Bitte geben Sie eine korrekte Zahl ein.", seen.Single());
+				Find.Control<TextBox>(window, "txtCapacity").Text = "4500";
+				Find.Control<Button>(window, "btExpCalculate").PerformClick();
+				Assert.Equal("D: TBEXO-3.5", window.GetResultTable().Rows[3][0] + " " + window.GetResultTable().Rows[3][1]);
 				window.Close();
 
 				CUtility next = new CUtility(null);
