@@ -316,6 +316,8 @@ namespace Honeywell.ValveTool
 			this.dgResult.Location = new Point(8, 298);
 			this.dgResult.Size = new Size(784, 230);
 			this.dgResult.CaptionVisible = false;
+			// A grid row's number is its row in the result table, so the rows keep their order.
+			this.dgResult.AllowSorting = false;
 			this.dgResult.CurrentCellChanged += new EventHandler(this.dgResult_CurrentCellChanged);
 			this.Controls.Add(this.dgResult);
 			this.btCopy = NewButton(this, "btCopy", 584, 536, new EventHandler(this.btCopy_Click));
@@ -619,6 +621,8 @@ namespace Honeywell.ValveTool
 				m_dtResult.Columns.Add("c" + i, typeof(string));
 
 			m_dtResult.Columns.Add("c" + (GRID_COLUMNS - 1), typeof(bool));
+			// The grid shows only what the calculation found: it has no line for a new row.
+			m_dtResult.DefaultView.AllowNew = false;
 
 			string[] strHeaders = bMag
 				? new string[] {"dcNumber", "dcType", "dcSpannungMag", "dckvWertMag", "dcInlet", "dcOutlet", "dcComment"}
@@ -695,9 +699,13 @@ namespace Honeywell.ValveTool
 			lblCapacityValue.Text = strCooling + " " + m_cuUtility.GetPower();
 			lblDegreeOfLoadValue.Text = strPercent;
 
+			// Mono's DataGrid fails on a row added to a bound table without a new-row line, so the
+			// rows are added while the grid is not bound.
+			dgResult.DataSource = null;
 			m_cuUtility.GetProductDataValues(m_dtResult, strSize, cboLiquid.Text, iLiquid, m_cuUtility.GetMOPType(cboChargeType.Text), cboMOP.Text,
 				cboConstruction.Text, "", cboValveType.Text, cboPressure.Text, cboConnection.Text, dmuEvaporation.Text,
 				m_cuUtility.GetMOPTemperatureRange(cboMOP.SelectedIndex, ""));
+			dgResult.DataSource = m_dtResult;
 
 			if(m_dtResult.Rows.Count == 0)
 				m_cuUtility.GetErrorMessage(m_cuUtility.GetXMLAttrib().m_strNoValveFound);
@@ -748,7 +756,9 @@ namespace Honeywell.ValveTool
 			if(!m_cuUtility.MagCalculate(fTc, fT0, fPressureDrop, fTu, iLineType, iLiquid, fCapacity, ref fMinKv, ref fSearched, fHotGas, ref fMaxServoKv))
 				return;
 
+			dgResult.DataSource = null;
 			m_cuUtility.GetProductDataMagValues(m_dtResult, cboVoltage.Text, cboMagConnection.Text, fMinKv, fSearched, fMaxServoKv);
+			dgResult.DataSource = m_dtResult;
 
 			if(m_dtResult.Rows.Count == 0)
 				m_cuUtility.GetErrorMessage(m_cuUtility.GetXMLAttrib().m_strNoValveFound);

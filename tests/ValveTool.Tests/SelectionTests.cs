@@ -128,9 +128,13 @@ namespace Honeywell.ValveTool.Tests
 
 				Assert.Equal(new[] { "V: M10-0.25", "C: ASC-230AC", "V: M20-0.8-230" }, Rows(window));
 
-				// A selected valve shows its actual pressure drop and capacity.
+				// A selected valve shows its actual pressure drop and capacity; a click on a column
+				// header leaves the rows in the order of the result table.
 				CDataGrid grid = (CDataGrid)window.Controls.Cast<Control>().First(c => c is CDataGrid);
+				System.Drawing.Rectangle comment = grid.GetCellBounds(0, 7);
+				Click(grid, comment.X + 10, comment.Y - 5);
 				grid.CurrentCell = new DataGridCell(2, 1);
+				Assert.Equal("M20-0.8-230", grid[2, 1]);
 				Assert.StartsWith("M20-0.8-230\n", Find.Control<Label>(window, "lblMagValveValue").Text);
 
 				// A bigger capacity takes the servo valve, and a DC voltage its coil.
@@ -171,6 +175,42 @@ namespace Honeywell.ValveTool.Tests
 				seen = Ui.Answer(DialogResult.OK, () => result = utility.LoadToClipboard(new DataTable(), "\t"));
 				Assert.Equal((int)CUtility.eCLIPBOARD_ERRORS.NO_DATA_IN_GRID, result);
 				Assert.Contains("Die Tabelle ist leer.", seen.Single());
+				window.Close();
+			});
+		}
+
+		/// <summary>Clicks into the grid as the mouse does.</summary>
+		private static void Click(DataGrid grid, int x, int y)
+		{
+			foreach(string name in new[] { "OnMouseDown", "OnMouseUp" })
+				typeof(DataGrid).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+		}
+
+		[Fact]
+		public void ClicksBelowTheResultRowsAddNoRowAndTicksStillReachTheClipboard()
+		{
+			Ui.Run(() =>
+			{
+				CDlgValveTool window = Window();
+				CDataGrid grid = (CDataGrid)window.Controls.Cast<Control>().First(c => c is CDataGrid);
+				Calculate(window, "btExpCalculate");
+				int select = grid.TableStyles[0].GridColumnStyles.Count - 1;
+				System.Drawing.Rectangle last = grid.GetCellBounds(5, select), first = grid.GetCellBounds(0, select);
+
+				// Where a new-row line would stand, twice; Copy then finds no ticked row.
+				Click(grid, last.X + 10, last.Bottom + last.Height / 2);
+				Click(grid, last.X + 10, last.Bottom + last.Height / 2);
+				Assert.Equal(6, grid.BindingContext[grid.DataSource].Count);
+				Assert.Contains("No row is selected.", Ui.Answer(DialogResult.OK, () => Find.Control<Button>(window, "btCopy").PerformClick()).Single());
+
+				// The first click on a select box makes its cell the current one, the second ticks it.
+				Click(grid, first.X + 10, first.Y + first.Height / 2);
+				Click(grid, first.X + 10, first.Y + first.Height / 2);
+				Click(grid, last.X + 10, last.Y + last.Height / 2);
+				Assert.Equal(6, window.GetResultTable().Rows.Count);
+				Assert.Empty(Ui.Answer(DialogResult.OK, () => Find.Control<Button>(window, "btCopy").PerformClick()));
+				string[] lines = ((string)Clipboard.GetDataObject().GetData(DataFormats.UnicodeText)).Split(new[] { "\r\n" }, System.StringSplitOptions.RemoveEmptyEntries);
+				Assert.StartsWith("TBE-3.5-404\t", lines.Single());
 				window.Close();
 			});
 		}
