@@ -1001,8 +1001,8 @@ namespace Honeywell.ValveTool {
 				return (int)eCLIPBOARD_ERRORS.NO_DATA_IN_GRID;
 			}
 
-			// The clipboard is read back as Unicode text (Mono turns letters outside ASCII into "?" in
-			// plain Text) to check that the text arrived unchanged. OK is returned
+			// The clipboard is read back as Unicode text to check that the text arrived unchanged
+			// (Mono turns letters outside ASCII into "?" in plain Text). OK is returned
 			// only on an exact match.
 			IDataObject iDataObject = Clipboard.GetDataObject();
 
