@@ -67,6 +67,7 @@ namespace Honeywell.ValveTool
 				RegistryKey rkBase		= Registry.CurrentUser;
 				RegistryKey rkSub		= rkBase.OpenSubKey(m_strRegistry); 
 				m_szDefaultPath			= (string)rkSub.GetValue(m_strRegistryPersonal,m_szDefaultPath);
+				rkSub.Close();
 			}
 			InitializeComponent();
 			toolTip1.SetToolTip(this.lblUpdatePath, m_szDefaultPath);
@@ -510,7 +511,9 @@ namespace Honeywell.ValveTool
 
 			// The folder picker starts at the current path, and its result becomes the new path
 			// for listing and installing.
-			m_szDefaultPath				= GetFolder(Marshal.AllocHGlobal(256), m_strSelectFolder, null, m_szDefaultPath, hWnd);
+			IntPtr pBuffer				= Marshal.AllocHGlobal(256);
+			m_szDefaultPath				= GetFolder(pBuffer, m_strSelectFolder, null, m_szDefaultPath, hWnd);
+			Marshal.FreeHGlobal(pBuffer);
 			// The label is set to the full path before shortening because RefreshPathLength reads
 			// the label rather than its argument.
 			lblUpdatePath.Text			= m_szDefaultPath;
@@ -531,7 +534,9 @@ namespace Honeywell.ValveTool
 			int i; 
 			string szTemp;
 
-			if (strFolderPath.Length > FILELENGTH)
+			// A path whose last backslash comes at SUBSTRING_POSITION or earlier has nothing
+			// between the drive prefix and its last folder, and stays as it is.
+			if (strFolderPath.Length > FILELENGTH && strFolderPath.LastIndexOf("\\") > SUBSTRING_POSITION)
 			{
 				i						= strFolderPath.LastIndexOf("\\");
 				// Shortens paths over FILELENGTH characters by replacing everything between the
@@ -560,7 +565,18 @@ namespace Honeywell.ValveTool
 			if (szFolder != "")
 			{
 				DirectoryInfo info		= new DirectoryInfo(@szFolder);
-				FileInfo[] infos		= info.GetFiles();
+				FileInfo[] infos		= new FileInfo[0];
+				// A folder that no longer exists or cannot be read leaves the list empty.
+				try
+				{
+					infos				= info.GetFiles();
+				}
+				catch(DirectoryNotFoundException)
+				{
+				}
+				catch(UnauthorizedAccessException)
+				{
+				}
 
 				for (int i=0;i<infos.GetLength(0);i++)
 				{

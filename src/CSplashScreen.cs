@@ -56,7 +56,7 @@ namespace Honeywell.ValveTool
             // 
             // timerUnload
             // 
-            this.timerUnload.Enabled = true;
+            this.timerUnload.Enabled = false;
             this.timerUnload.Interval = 1000;
             this.timerUnload.SynchronizingObject = this;
             this.timerUnload.Elapsed += new System.Timers.ElapsedEventHandler(this.timerUnload_Elapsed);

@@ -1462,11 +1462,10 @@ namespace Honeywell.ValveTool {
 							case 1:
 							case 2:
 							case 3:
-								// A pressure drop below 0.04 shows a warning but returns true, so
-								// the calculation still goes ahead.
+								// A pressure drop below 0.04 shows a warning, and the capacity
+								// is still checked before the calculation goes ahead.
 								if(fDp < m_sFlicaConstant.FLICA_CONST_09) {
 									GetErrorMessage(m_cAttrib.m_strCheckMag_DpTooLow);
-									return true;
 								}
 								break;
 							default:
@@ -1574,9 +1573,9 @@ namespace Honeywell.ValveTool {
 
 		public void SetMessages() {
 
-			Set_MessagesContants(((SErrorMessages)m_slErrorMessages[m_cAttrib.m_strFlicaCalc_BufferFile]).strText,
-				((SErrorMessages)m_slErrorMessages[m_cAttrib.m_strFlicaCalc_FileNameNull]).strText,
+			Set_MessagesContants(((SErrorMessages)m_slErrorMessages[m_cAttrib.m_strFlicaCalc_FileNameNull]).strText,
 				((SErrorMessages)m_slErrorMessages[m_cAttrib.m_strFlicaCalc_FileNotOpened]).strText,
+				((SErrorMessages)m_slErrorMessages[m_cAttrib.m_strFlicaCalc_BufferFile]).strText,
 				((SErrorMessages)m_slErrorMessages[m_cAttrib.m_strFlicaCalc_MemNotAllocated]).strText,
 				((SErrorMessages)m_slErrorMessages[m_cAttrib.m_strFlicaCalc_Warning]).strText,
 				((SErrorMessages)m_slErrorMessages[m_cAttrib.m_strFlicaCalc_ScanfError]).strText,
@@ -3073,6 +3072,8 @@ namespace Honeywell.ValveTool {
 				// uses the same name.
 				m_strPower = (string)skValveStart.GetValue(CApplicationConstants.VALUE_VOLTAGE, m_strPower);
 
+				skValveStart.Close();
+
 				rkValve = Registry.CurrentUser;
 
 				skValveStart = rkValve.OpenSubKey(CApplicationConstants.KEY_VALVETOOL);
@@ -3093,6 +3094,8 @@ namespace Honeywell.ValveTool {
 				string strInternalVersion = "0";
 				
 				strInternalVersion = (string)skValveStart.GetValue(CApplicationConstants.VALUE_INTERNAL_VERSION, strInternalVersion);
+
+				skValveStart.Close();
 
 				// A value that is not a number throws here, and the catch keeps the defaults for
 				// the values not yet read.
@@ -3170,6 +3173,8 @@ namespace Honeywell.ValveTool {
 				
 				skValveStart.SetValue(CApplicationConstants.VALUE_VOLTAGE, m_strPower);
 
+				skValveStart.Close();
+
 				try {
 					rkValve = Registry.CurrentUser;
 
@@ -3181,6 +3186,8 @@ namespace Honeywell.ValveTool {
 					skValveStart.SetValue(CApplicationConstants.VERSION, m_strAppVersion);
 					
 					skValveStart.SetValue(CApplicationConstants.VALUE_DBVERSION, m_strDBVersion);
+
+					skValveStart.Close();
 				}
 				catch {
 				}

@@ -376,9 +376,14 @@ namespace Honeywell.ValveTool.Database_Explorer
 				return " ( " + strText + " ) ";
 			}
 
+			/// <summary>
+			/// SQLite has no DROP DATABASE: the database is its file, so its tables are dropped.
+			/// </summary>
 			public string DropDatabase(string strDBName)
 			{
-				return "drop DATABASE " + strDBName;
+				return "drop table if exists " + sTABLES.APPCONFIG + "; drop table if exists " + sTABLES.APPLANGUAGE +
+					"; drop table if exists " + sTABLES.PRODUCTLANGUAGE + "; drop table if exists " + sTABLES.PRODUCTDATA +
+					"; drop table if exists " + sTABLES.PRODUCTLIQUID + "; drop table if exists " + sTABLES.PRODUCTLIQUIDMOP;
 			}
 
 			public string DeleteTableRows(string strTableName)
@@ -604,6 +609,10 @@ namespace Honeywell.ValveTool.Database_Explorer
 				Debug.WriteLine(exc.ToString());
 				return false ; 
 			}
+			finally
+			{
+				sqlCommand.Dispose();
+			}
 			return true;
 		}
 
@@ -636,6 +645,10 @@ namespace Honeywell.ValveTool.Database_Explorer
 
 				m_cuUtility.GetShowMessage().ShowMessageBox(exc.Message, exc.Source, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false ; 
+			}
+			finally
+			{
+				sqlCommand.Dispose();
 			}
 			return true;
 		}
@@ -1723,7 +1736,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 				iNumKmDruck = Convert.ToInt32(alList[10]);
 				iNumKvRov = Convert.ToInt32(alList[11]);
 				iNumKmRol = Convert.ToInt32(alList[12]);
-				tDyn = Convert.ToInt32(alList[13]);
+				tDyn = (float)Convert.ToDouble(alList[13]);
 
 				iDataUnits = Convert.ToInt32(alList[14]);
 			}
@@ -1901,11 +1914,12 @@ namespace Honeywell.ValveTool.Database_Explorer
 									try
 									{
 										sqlCommand2 = new SQLiteCommand(strAccessorySql, m_sqlConnection);
-										// When AddRow finds no accessory for a coil type, the last
-										// row is removed. At that point the last row is the valve
-										// row added just before.
-										if(!AddRow(dtTable, "", sqlCommand2.ExecuteReader(), 0, m_cuUtility.GetToolTips(3),false, ""))
-											dtTable.Rows.RemoveAt(dtTable.Rows.Count-1);
+										// A valve for whose coil types AddRow finds no accessory at
+										// all is removed: after the last type, the valve row is then
+										// still the last row.
+										if(!AddRow(dtTable, "", sqlCommand2.ExecuteReader(), 0, m_cuUtility.GetToolTips(3),false, "")
+											&& i == parts_eletricConnector.Length-1 && dtTable.Rows[dtTable.Rows.Count-1] == drRow)
+											dtTable.Rows.Remove(drRow);
 									}
 									catch(Exception excp2)
 									{
@@ -2555,6 +2569,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 					{
 						if(strConstruction != sqlReader.GetValue(sqlReader.FieldCount-1).ToString()  && strConstruction != "")
 						{
+							sqlReader.Close();
 							return false;
 						}
 					}
@@ -3147,6 +3162,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 			string strProductDataKeyValue = "";
 			string strUpdateCommand = "";
 			string strInsertCommand = "";
+			string strInsertColumns = "";
 			int iLines = 0;
 
 			// In update mode the file is read a second time only to count its lines. The count
@@ -3196,7 +3212,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 					iTableColumns--;
 
 				// The header must match exactly, while data rows may only be shorter, as checked
-				// below. Missing trailing cells are left out of the INSERT.
+				// below. Missing trailing cells are left out of the INSERT's column list.
 				if(arrColumns.GetLength(0) != iTableColumns) 
 				{	
 					EndUpdate(trans, sqlCommand, pProgressDlg, bUpdate);
@@ -3229,7 +3245,8 @@ namespace Honeywell.ValveTool.Database_Explorer
 					}
 
 					strUpdateCommand = "UPDATE " + strTable + " SET ";
-					strInsertCommand = "INSERT INTO " + strTable + " VALUES (";
+					strInsertCommand = " VALUES (";
+					strInsertColumns = "";
 					
 					int k=0;
 					foreach(object objRowEntry in arrColumns)
@@ -3240,6 +3257,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 						if(strTable == sTABLES.PRODUCTLANGUAGE && k == 1)
 						{
 							strInsertCommand = strInsertCommand + m_cdcConstants.StringComma(strLanguage);
+							strInsertColumns = strInsertColumns + ((SDBItems)slTableColumnNames[slTableColumnNames.GetKey(k)]).strItemName + ",";
 							strUpdateCommand = strUpdateCommand + ((SDBItems)slTableColumnNames[slTableColumnNames.GetKey(k)]).strItemName + m_cdcConstants.EqualsComma(strLanguage);
 							k++;
 						}
@@ -3251,6 +3269,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 						{
 							strUpdateCommand = strUpdateCommand + ((SDBItems)slTableColumnNames[slTableColumnNames.GetKey(k)]).strItemName + m_cdcConstants.EqualsComma(objRowEntry.ToString());
 							strInsertCommand = strInsertCommand + m_cdcConstants.StringComma(objRowEntry.ToString());
+							strInsertColumns = strInsertColumns + ((SDBItems)slTableColumnNames[slTableColumnNames.GetKey(k)]).strItemName + ",";
 						}
 						else if(((SDBItems)slTableColumnNames[slTableColumnNames.GetKey(k)]).strItemValue == CDatabaseConstants.DATETIME)
 						{
@@ -3267,6 +3286,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 
 							strUpdateCommand = strUpdateCommand + ((SDBItems)slTableColumnNames[slTableColumnNames.GetKey(k)]).strItemName + m_cdcConstants.EqualsComma(strValue);
 							strInsertCommand = strInsertCommand + m_cdcConstants.StringComma(strValue);
+							strInsertColumns = strInsertColumns + ((SDBItems)slTableColumnNames[slTableColumnNames.GetKey(k)]).strItemName + ",";
 						}
 
 						if(k == 0)
@@ -3288,7 +3308,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 						strUpdateCommand = strUpdateCommand + " and " + ((SDBItems)slTableColumnNames[slTableColumnNames.GetKey(1)]).strItemName + m_cdcConstants.EqualsEnd(strLanguage);
 				
 					//Add Insert and Update command
-					strInsertCommand = strInsertCommand + ")";
+					strInsertCommand = "INSERT INTO " + strTable + m_cdcConstants.Branches(strInsertColumns.TrimEnd(',')) + strInsertCommand + ")";
 						
 					pProgressDlg.SetMax(iLines);
 					// Insert comes first. When the insert fails, for example on a duplicate key,
@@ -3353,7 +3373,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 		/// <summary>
 		/// Returns 1 on success, -2 for an empty header or a row wider than the header, -3 for a
 		/// line that can't be split, -5 when the table can't be created, and -1 when an insert
-		/// fails. Exceptions are shown in a message box and still return 1. Column types are taken
+		/// fails. Exceptions are shown in a message box and return -2. Column types are taken
 		/// from the header via the Create... method, which writes them into slList.
 		/// </summary>
 		public int CreateTableFromCSVFile(SQLiteConnection sqlConnection, string strTableName, SortedList slList, string strFileName, char cSeparator)
@@ -3465,6 +3485,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 			catch(Exception exc)
 			{
 				MessageBox.Show(exc.Message, exc.Source);
+				return -2;
 			}
 			return 1;
 		}
@@ -3593,7 +3614,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 
 					// Find MSDE-Instance by searching the registry
 					string strPath= "";
-					RegistryKey key = RegistryKey.OpenRemoteBaseKey(RegistryHive.CurrentUser, "");
+					RegistryKey key = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
 					RegistryKey rk = null;
 					if(iOSSystem == (int)eOSVersion.WinNT ||
 						iOSSystem == (int)eOSVersion.Win2K || 

@@ -123,6 +123,9 @@ namespace Honeywell.ValveTool.LCTFromXML
                 // initialize all attributes
                 CAttributes cAttributes = new CAttributes();
 
+                // A load after a failed one starts again without the error.
+                m_bInitialisationError = false;
+
                 //load the xml-file
                 m_xdocCTDocument.Load(strCTSourcePath);
                 
@@ -142,9 +145,8 @@ namespace Honeywell.ValveTool.LCTFromXML
             }
             catch (Exception excEx)
             {
-                // Any exception from loading or searching ends up here. The flag set below is
-                // never reset, so after one failed load every later lookup in this instance
-                // returns false.
+                // Any exception from loading or searching ends up here. The flag set below makes
+                // every later lookup in this instance return false until a load succeeds.
                 m_cUtility.GetShowMessage().ShowMessageBox(excEx.Message, excEx.Source, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 m_bInitialisationError = true;
                 return false;
@@ -321,8 +323,9 @@ namespace Honeywell.ValveTool.LCTFromXML
                             {
                                 // A MOP row with type and column starts its text with
                                 // "type;column;". Its child texts are then added below, e.g.
-                                // "R404A;3;" followed by "a;b;".
-                                if (alAttributNames.Contains("type") == true || alAttributNames.Contains("column") == true)
+                                // "R404A;3;" followed by "a;b;". A row with only one of them is
+                                // skipped below.
+                                if (alAttributNames.Contains("type") == true && alAttributNames.Contains("column") == true)
                                 {
                                     strBuff = xnodlistBuffer.Item(iActNode).Attributes.Item(alAttributNames.IndexOf("type")).Value + ";";
                                     strBuff = strBuff + xnodlistBuffer.Item(iActNode).Attributes.Item(alAttributNames.IndexOf("column")).Value + ";";

@@ -53,7 +53,8 @@ namespace Honeywell.ValveTool.WebBrowser
 		/// <summary>
 		/// Reloads the page with the suggested flags.
 		/// </summary>
-		void Refresh2();
+		/// <param name="Level"></param>
+		void Refresh2(ref object Level);
 
 
 		/// <summary>
@@ -65,18 +66,21 @@ namespace Honeywell.ValveTool.WebBrowser
 		/// <summary>
 		/// Returns the application's IDispatch.
 		/// </summary>
-		void GetApplication();
+		[return: MarshalAs(UnmanagedType.IDispatch)]
+		object GetApplication();
 
 
 		/// <summary>
 		/// Returns the parent object's IDispatch.
 		/// </summary>
-		void GetParent();
+		[return: MarshalAs(UnmanagedType.IDispatch)]
+		object GetParent();
 
 
 		/// <summary>
 		/// Returns the container object's IDispatch.
 		/// </summary>
-		void GetContainer();
+		[return: MarshalAs(UnmanagedType.IDispatch)]
+		object GetContainer();
 	}
 }

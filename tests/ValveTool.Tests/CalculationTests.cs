@@ -79,8 +79,12 @@ namespace Honeywell.ValveTool.Tests
 				string size = "", cooling = "", percent = "";
 				float tu = 10, tc = 20;
 
-				// R1234yf (32) has -40 C as its lowest evaporating temperature in liquid.csv.
-				Assert.NotEqual("", utility.Recalculate(ref size, ref cooling, ref percent, 32, 1, 4.5f, 20, -10, 1.5f, 10, 1, 0));
+				// R1234yf (32) has -40 C as its lowest evaporating temperature in liquid.csv; its
+				// dynamic temperature may have decimals.
+				Ui.Sql("update productLiquid set tcDyn = '70.5' where liquidName = 'R1234yf'");
+				string result = "";
+				Assert.Empty(Ui.Answer(DialogResult.OK, () => result = utility.Recalculate(ref size, ref cooling, ref percent, 32, 1, 4.5f, 20, -10, 1.5f, 10, 1, 0)));
+				Assert.NotEqual("", result);
 				var seen = Ui.Answer(DialogResult.OK, () => Assert.False(utility.CheckExp(32, -45, ref tu, ref tc)));
 				Assert.Contains(seen, s => s.Contains("evaporating temperature is below the limit"));
 				Assert.True(utility.CheckExp(32, -35, ref tu, ref tc));

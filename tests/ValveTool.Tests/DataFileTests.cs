@@ -1,4 +1,6 @@
+using System;
 using System.Collections;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using Xunit;
@@ -38,6 +40,32 @@ namespace Honeywell.ValveTool.Tests
 				var kinds = new[] { utility.GetToolTips(0), utility.GetToolTips(1), utility.GetToolTips(2), utility.GetToolTips(3) };
 				Assert.Equal(4, new System.Collections.Generic.HashSet<string>(kinds).Count);
 				Assert.All(kinds, k => Assert.Matches("^.:$", k));
+			});
+		}
+
+		[Fact]
+		public void ALanguageFileLoadsAfterAFailedLoadAndSkipsAMopRowWithoutItsColumn()
+		{
+			Ui.Run(() =>
+			{
+				Ui.ResetSettings("en;English");
+				CUtility utility = new CUtility(null);
+				var attrib = utility.GetXMLAttrib();
+				var xml = new LCTFromXML.CLoadControlTextsFromXML(utility);
+				string file = Path.Combine(Path.GetTempPath(), "valvetool-" + Guid.NewGuid().ToString("N") + ".xml");
+				File.WriteAllText(file, File.ReadAllText(utility.GetActualXML().GetXMLFileNamePath()).Replace("<item name=\"MOP_table\">",
+					"<item name=\"MOP_table\"><option type=\"L\" size=\"2\"><v>Liquid charge</v><v>without</v></option>"));
+				bool loaded = true;
+
+				Assert.Single(Ui.Answer(System.Windows.Forms.DialogResult.OK, () => loaded = xml.LoadCTDocument(file + ".missing")));
+				Assert.False(loaded);
+				Assert.True(xml.LoadCTDocument(file));
+
+				ArrayList rows = new ArrayList();
+				Assert.True(xml.GetCTDocumentPartNode(LCTFromXML.CLoadControlTextsFromXML.CTYPE.UNITS, attrib.m_strAttributMain, attrib.m_strOptionMOP, attrib.m_strAttributOption, CUtility.sXML_ELEMENT_SIZE.SYSTEM_DEFAULTMOP_SIZE, ref rows));
+				Assert.Equal(6, rows.Count);
+				Assert.Equal("L;ohne;Liquid charge;without;", rows[0]);
+				File.Delete(file);
 			});
 		}
 

@@ -76,7 +76,8 @@ namespace Honeywell.ValveTool.Tests
 			{
 				CUtility utility = Ui.Connected(true);
 				string folder = Path.Combine(Path.GetTempPath(), "valvetool-update-" + Guid.NewGuid().ToString("N"));
-				string product = UpdateFile(folder, "VALVETOOL_2_0_0_valve_2.csv", ProductHeader, NewValve);
+				// The second row leaves out the trailing cells, which stay empty.
+				string product = UpdateFile(folder, "VALVETOOL_2_0_0_valve_2.csv", ProductHeader, NewValve, "\"TBE-3.5-404-S\",\"TBE\",\"3.5\",\"R404A\"");
 				string texts = UpdateFile(folder, "VALVETOOL_2_0_0_valve_2_en.csv", "\"orderNo\",\"comment\"", "\"TBE-3.5-404-N\",\"New valve\"");
 				int result = 0;
 
@@ -85,6 +86,7 @@ namespace Honeywell.ValveTool.Tests
 				Assert.Empty(seen);
 				Assert.Equal(CUtility.sRETURN_VALUES.OK, utility.UpdateProductData(null, texts, "", "", ""));
 				Assert.Equal("2", utility.GetDBVersion());
+				Assert.Equal("R404A", Ui.Sql("select refrigerant from productData where orderNo = 'TBE-3.5-404-S'"));
 				Assert.Equal("2", Registry.CurrentUser.OpenSubKey(CUtility.CApplicationConstants.KEY_VALVETOOL).GetValue(CUtility.CApplicationConstants.VALUE_DBVERSION));
 
 				// The new row is found by the valve selection, with its text.

@@ -51,6 +51,9 @@ namespace Honeywell.ValveTool.Tests
 
 				Assert.Equal("Pressure unit", Shown(new CDlgSettings(utility, utility.GetActualXML()), "grbPressureUnit"));
 				Assert.Equal("Install", Shown(new CDlgUpdate(utility, utility.GetCSVDirectory().TrimEnd('\\'), utility.GetActualXML()), "btUpdateInstall"));
+				// A long folder just under the drive root, which does not exist here, is shown whole.
+				string folder = "C:\\" + new string('x', 45);
+				Assert.Equal(folder, Shown(new CDlgUpdate(utility, folder, utility.GetActualXML()), "lblUpdatePath"));
 				Assert.Equal("User:", Shown(new CLoginDlg(utility, utility.GetActualXML()), "lblUser"));
 
 				CProgressDlg progress = new CProgressDlg(null, utility);

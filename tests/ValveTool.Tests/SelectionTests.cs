@@ -123,6 +123,8 @@ namespace Honeywell.ValveTool.Tests
 			{
 				CDlgValveTool window = Window();
 				window.Controls.OfType<TabControl>().Single().SelectedIndex = 1;
+				// A second coil type with no coil of the voltage leaves the valve with the coil of its first.
+				Ui.Sql("update productData set coilType = 'ASC,XSC' where orderNo = 'M10-0.25'");
 
 				Assert.Empty(Calculate(window, "btMagCalculate"));
 

@@ -97,6 +97,17 @@ namespace Honeywell.ValveTool.Tests
 			get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Honeywell", "ValveTool.db"); }
 		}
 
+		/// <summary>Runs a statement on the program's database file and returns its first value.</summary>
+		public static object Sql(string statement)
+		{
+			using(var connection = new System.Data.SQLite.SQLiteConnection("Data Source=" + DatabaseFile))
+			{
+				connection.Open();
+				using(var command = new System.Data.SQLite.SQLiteCommand(statement, connection))
+					return command.ExecuteScalar();
+			}
+		}
+
 		/// <summary>A CUtility in English, without a database when one is asked for.</summary>
 		public static CUtility Start(bool newDatabase)
 		{
