@@ -453,9 +453,9 @@ namespace Honeywell.ValveTool
 		{
 			CLoadControlTextsFromXML.CAttributes cAttributName = new CLoadControlTextsFromXML.CAttributes();
 			ArrayList strarrValues = new ArrayList();
-			if(m_clXML.GetCTDocumentPartNode(4, cAttributName.m_strAttributMain,
+			if(m_clXML.GetCTDocumentPartNode(CUtility.sMAIN_ATTRIBUTES.ABOUT, cAttributName.m_strAttributMain,
 				strTextNameToTranslate, cAttributName.m_strAttributControl, "", ref strarrValues))
-				return strarrValues[0].ToString();
+				return strarrValues[CUtility.CApplicationConstants.ABOUT_XML_TEXT_LINE].ToString();
 			else	return strOriginalValue;
 		}
         /// <summary>

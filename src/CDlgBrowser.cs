@@ -108,9 +108,9 @@ namespace Honeywell.ValveTool
 			Honeywell.ValveTool.LCTFromXML.CLoadControlTextsFromXML.CAttributes cAttributes	= new Honeywell.ValveTool.LCTFromXML.CLoadControlTextsFromXML.CAttributes();
 			// Section 7 of the control texts supplies the window title; if it is not found the
 			// title stays "Help".
-			if(m_clXML.GetCTDocumentPartNode(7, cAttributes.m_strAttributMain, cAttributes.m_strAttributTitle, cAttributes.m_strAttributControl, "", ref alPart))
+			if(m_clXML.GetCTDocumentPartNode(CUtility.sMAIN_ATTRIBUTES.BROWSER, cAttributes.m_strAttributMain, cAttributes.m_strAttributTitle, cAttributes.m_strAttributControl, "", ref alPart))
 			{ 
-				this.Text = alPart[0].ToString();
+				this.Text = alPart[CUtility.CApplicationConstants.BROWSER_XML_TEXT_LINE].ToString();
 			}
 		}
 

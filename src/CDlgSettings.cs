@@ -626,13 +626,13 @@ namespace Honeywell.ValveTool
 			ArrayList arlValue									= new ArrayList();
 
 			// Hole den Originaltext aus dem XML
-			if (m_clXML.GetCTDocumentPartNode(1,		// TranslationType   = 1 := Informationstext,3 := ErrorCodes, 4:= Hyperlink
+			if (m_clXML.GetCTDocumentPartNode(CUtility.sMAIN_ATTRIBUTES.SETTINGS,
 											clcAttribute.m_strAttributMain,
 											strTextNameToTranslate,
 											clcAttribute.m_strAttributControl,
 											"",
 											ref arlValue))	// Kontrollelement ueberschreibt, wenn vorhanden
-				return arlValue[0].ToString();
+				return arlValue[CUtility.CApplicationConstants.SETTING_XML_TEXT_LINE].ToString();
 			else
 				return strOriginalValue;
 		}

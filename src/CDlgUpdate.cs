@@ -744,7 +744,7 @@ namespace Honeywell.ValveTool
 			Honeywell.ValveTool.LCTFromXML.CLoadControlTextsFromXML.CAttributes cAttributes
 																	= new Honeywell.ValveTool.LCTFromXML.CLoadControlTextsFromXML.CAttributes();
 			ArrayList cNodesUpdateDlg					= new ArrayList();
-			if (m_clXML.GetCTDocumentPartNode(0,
+			if (m_clXML.GetCTDocumentPartNode(CUtility.sMAIN_ATTRIBUTES.UPDATE,
 												cAttributes.m_strAttributMain,
 												strTextNameToTranslate,
 												cAttributes.m_strAttributControl,

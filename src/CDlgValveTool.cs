@@ -405,7 +405,7 @@ namespace Honeywell.ValveTool
 
 			if(m_clXML.GetCTDocumentPartNode(CUtility.sMAIN_ATTRIBUTES.VALVETOOL, m_cuUtility.GetXMLAttrib().m_strAttributMain,
 				strTextNameToTranslate, m_cuUtility.GetXMLAttrib().m_strAttributControl, "", ref arlText))
-				return arlText[0].ToString();
+				return arlText[CUtility.CApplicationConstants.VALVETOOL_XML_TEXT_LINE].ToString();
 
 			return strOriginalValue;
 		}

@@ -81,7 +81,7 @@ namespace Honeywell.ValveTool
 
 			if(m_cuUtility.GetActualXML() != null && m_cuUtility.GetActualXML().GetCTDocumentPartNode(CUtility.sMAIN_ATTRIBUTES.PROGRESS,
 				m_cuUtility.GetXMLAttrib().m_strAttributMain, strTextNameToTranslate, m_cuUtility.GetXMLAttrib().m_strAttributControl, "", ref arlText))
-				return arlText[0].ToString();
+				return arlText[CUtility.CApplicationConstants.PROGRESS_XML_TEXT_LINE].ToString();
 
 			return strOriginalValue;
 		}

@@ -381,13 +381,13 @@ namespace Honeywell.ValveTool.Database_Explorer
         {
             System.Collections.ArrayList arlText = new System.Collections.ArrayList(); 
 
-            if(m_clXML.GetCTDocumentPartNode(5, 
+            if(m_clXML.GetCTDocumentPartNode(CUtility.sMAIN_ATTRIBUTES.LOGIN, 
                 m_cuUtility.GetXMLAttrib().m_strAttributMain,
                 strTextNameToTranslate,
                 m_cuUtility.GetXMLAttrib().m_strAttributControl,
                 "",
                 ref arlText))
-                return arlText[0].ToString();
+                return arlText[CUtility.CApplicationConstants.LOGIN_XML_TEXT_LINE].ToString();
             else
                 return strOriginalValue;
             

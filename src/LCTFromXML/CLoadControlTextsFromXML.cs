@@ -224,51 +224,50 @@ namespace Honeywell.ValveTool.LCTFromXML
             // missing section still leaves it empty.
             alList.Clear();
 
-            // The index chooses the section: 0 Update, 1 Settings, 2 System, 3 ValveTool, 4 About,
-            // 5 Login, 6 Errors, 7 Browser, 8 Progress. Any other value returns false.
+            // The index chooses the section. Any other value returns false.
             switch (iNode)
             {
-                case 0:
+                case CUtility.sMAIN_ATTRIBUTES.UPDATE:
                     if ((xnodeBuffer = m_xnodCTNodeUpdate) == null)
                         return false;
                     break;
 
-                case 1:
+                case CUtility.sMAIN_ATTRIBUTES.SETTINGS:
                     if ((xnodeBuffer = m_xnodCTNodeSettings) == null)
                         return false;
                     break;
 
-                case 2:
+                case CUtility.sMAIN_ATTRIBUTES.SYSTEM:
                     if ((xnodeBuffer = m_xnodCTNodeSystem) == null)
                         return false;
                     break;
 
-                case 3:
+                case CUtility.sMAIN_ATTRIBUTES.VALVETOOL:
                     if ((xnodeBuffer = m_xnodCTNodeValveTool) == null)
                         return false;
                     break;
 
-                case 4:
+                case CUtility.sMAIN_ATTRIBUTES.ABOUT:
                     if ((xnodeBuffer = m_xnodCTNodeAbout) == null)
                         return false;
                     break;
 
-                case 5:
+                case CUtility.sMAIN_ATTRIBUTES.LOGIN:
                     if ((xnodeBuffer = m_xnodCTNodeLogin) == null)
                         return false;
                     break;
 
-                case 6:
+                case CUtility.sMAIN_ATTRIBUTES.ERRORS:
                     if ((xnodeBuffer = m_xnodCTNodeErrors) == null)
                         return false;
                     break;
 
-                case 7:
+                case CUtility.sMAIN_ATTRIBUTES.BROWSER:
                     if ((xnodeBuffer = m_xnodCTNodeBrowser) == null)
                         return false;
                     break;
 
-                case 8:
+                case CUtility.sMAIN_ATTRIBUTES.PROGRESS:
                     if ((xnodeBuffer = m_xnodCTNodeProgress) == null)
                         return false;
                     break;
