@@ -1011,22 +1011,22 @@ namespace Honeywell.ValveTool.Database_Explorer
 			ExecuteCommand(
 				"CREATE TABLE " +  sTABLES.APPCONFIG + 
 				m_cdcConstants.Branches(
-				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(0)]).strItemName + " varchar(255) NOT NULL," +
+				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(sINDEX.APPCONFIG_APPVERSION)]).strItemName + " varchar(255) NOT NULL," +
 
-				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(1)]).strItemName + " varchar(255) NOT NULL," +
+				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(sINDEX.APPCONFIG_LANG_ID)]).strItemName + " varchar(255) NOT NULL," +
 
-			    ((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(2)]).strItemName + " varchar(255) NULL," +
+			    ((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(sINDEX.APPCONFIG_DATABASEVERSION)]).strItemName + " varchar(255) NULL," +
 
-				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(3)]).strItemName + " varchar(255) NULL," +
+				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(sINDEX.APPCONFIG_DATE)]).strItemName + " varchar(255) NULL," +
 
                 m_cdcConstants.PrimaryKey(
-				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(0)]).strItemName + ", " + 
-				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(1)]).strItemName)),
+				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(sINDEX.APPCONFIG_APPVERSION)]).strItemName + ", " + 
+				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(sINDEX.APPCONFIG_LANG_ID)]).strItemName)),
 				scConnection);
 
 			return ExecuteCommand(
 				CDatabaseConstants.CREATEINDEXXIF16APPCONFIG + sTABLES.APPCONFIG + m_cdcConstants.Branches(
-				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(1)]).strItemName), scConnection);	
+				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(sINDEX.APPCONFIG_LANG_ID)]).strItemName), scConnection);	
 		}
 		
 		private bool CreateTableAppLanguage(SQLiteConnection scConnection)
@@ -1037,9 +1037,9 @@ namespace Honeywell.ValveTool.Database_Explorer
 			return ExecuteCommand(
 				"CREATE TABLE " + sTABLES.APPLANGUAGE + 
 				m_cdcConstants.Branches(
-				((SDBItems)m_slAppLanguage[m_slAppLanguage.GetKey(0)]).strItemName + " varchar(255) NOT NULL," +
-				((SDBItems)m_slAppLanguage[m_slAppLanguage.GetKey(1)]).strItemName + " varchar(255) NULL," +
-				m_cdcConstants.PrimaryKey(((SDBItems)m_slAppLanguage[m_slAppLanguage.GetKey(0)]).strItemName)),
+				((SDBItems)m_slAppLanguage[m_slAppLanguage.GetKey(sINDEX.APPLANGUAGE_LANG_ID)]).strItemName + " varchar(255) NOT NULL," +
+				((SDBItems)m_slAppLanguage[m_slAppLanguage.GetKey(sINDEX.APPLANGUAGE_LANG_NAME)]).strItemName + " varchar(255) NULL," +
+				m_cdcConstants.PrimaryKey(((SDBItems)m_slAppLanguage[m_slAppLanguage.GetKey(sINDEX.APPLANGUAGE_LANG_ID)]).strItemName)),
 		scConnection);
 		}
 						
@@ -1072,7 +1072,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 
 			// The primary key is column 1, the liquid name, and not the id. So names must be
 			// unique in liquid.csv, and a duplicate makes its insert fail.
-			strMessage = strMessage + m_cdcConstants.Branches(strColumns + m_cdcConstants.PrimaryKey(((SDBItems)slList[slList.GetKey(1)]).strItemName));
+			strMessage = strMessage + m_cdcConstants.Branches(strColumns + m_cdcConstants.PrimaryKey(((SDBItems)slList[slList.GetKey(sINDEX.PRODUCTLIQUID_LIQUID_NAME)]).strItemName));
 			return ExecuteCommand(strMessage, scConnection);
 		}
 
@@ -1109,7 +1109,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 
 			}
 
-			strMessage = strMessage + m_cdcConstants.Branches(strColumns + m_cdcConstants.PrimaryKey(((SDBItems)slList[slList.GetKey(0)]).strItemName));
+			strMessage = strMessage + m_cdcConstants.Branches(strColumns + m_cdcConstants.PrimaryKey(((SDBItems)slList[slList.GetKey(sINDEX.PRODUCTLIQUIDMOP_LIQUID_ID)]).strItemName));
 			return ExecuteCommand(strMessage, scConnection);
 		}
 
@@ -1120,7 +1120,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 			// matters.
 			string strSql = "select " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(iColumnIndex)]).strItemName +
 				" from " + sTABLES.PRODUCTLIQUID +
-				" where " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(0)]).strItemName + 
+				" where " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(sINDEX.PRODUCTLIQUID_LIQUID_ID)]).strItemName + 
 				m_cdcConstants.Equals(iProductLiquid.ToString());
 			
 			bool bSuccess = true;
@@ -1162,7 +1162,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 
 
 			// Variable strSql represents the SELECT command
-			string strSql = "select " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(1)]).strItemName + 
+			string strSql = "select " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(sINDEX.PRODUCTLIQUID_LIQUID_NAME)]).strItemName + 
 				" from " + sTABLES.PRODUCTLIQUID;
 
 			// iInternal 0 limits the list to liquids with flag 0. Any other value lists all
@@ -1173,7 +1173,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 				//No special liquids
 				case 0:
 				{
-					strSql = strSql + " where " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(2)]).strItemName + "=" + iInternal;
+					strSql = strSql + " where " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(sINDEX.PRODUCTLIQUID_FLAG)]).strItemName + "=" + iInternal;
 					break;
 				}
 
@@ -1184,7 +1184,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 				}
 			}
 			// Oeffnung, Abfrage und Schlieszung
-			strSql = strSql + " order by " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(0)]).strItemName;
+			strSql = strSql + " order by " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(sINDEX.PRODUCTLIQUID_LIQUID_ID)]).strItemName;
 			SQLiteCommand sqlCommand = null;
 			SQLiteDataReader sqlReader = null;
 
@@ -1225,7 +1225,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 			strReturn = "";
 			// Variable strSql represents the SELECT command
 
-			string strSql = "select " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(1)]).strItemName + 
+			string strSql = "select " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(sINDEX.PRODUCTLIQUID_LIQUID_NAME)]).strItemName + 
 				" from " + sTABLES.PRODUCTLIQUID;
 
 			switch(iInternal)
@@ -1233,8 +1233,8 @@ namespace Honeywell.ValveTool.Database_Explorer
 			case 0:
 			{
 				// new Kaeltemittel
-				strSql = strSql + " where " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(2)]).strItemName + "=" + iInternal +
-					" and " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(0)]).strItemName + "=" + iIndex;
+				strSql = strSql + " where " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(sINDEX.PRODUCTLIQUID_FLAG)]).strItemName + "=" + iInternal +
+					" and " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(sINDEX.PRODUCTLIQUID_LIQUID_ID)]).strItemName + "=" + iIndex;
 				break;
 			}
 
@@ -1242,11 +1242,11 @@ namespace Honeywell.ValveTool.Database_Explorer
 			default:
 				{					
 					//not new Kaeltemittel
-					strSql = strSql + " where " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(0)]).strItemName + "=" + iIndex;
+					strSql = strSql + " where " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(sINDEX.PRODUCTLIQUID_LIQUID_ID)]).strItemName + "=" + iIndex;
 					break;
 				}
 			}
-			strSql = strSql + " order by " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(0)]).strItemName;
+			strSql = strSql + " order by " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(sINDEX.PRODUCTLIQUID_LIQUID_ID)]).strItemName;
 			
 			// Oeffnung, Abfrage und Schlieszung			
 			SQLiteCommand sqlCommand = null;
@@ -1275,9 +1275,9 @@ namespace Honeywell.ValveTool.Database_Explorer
 
 		public int GetLiquidIndex(string strLiquidName)
 		{
-			string strSql = "select " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(0)]).strItemName +
+			string strSql = "select " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(sINDEX.PRODUCTLIQUID_LIQUID_ID)]).strItemName +
 				" from " + sTABLES.PRODUCTLIQUID +
-				" where " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(1)]).strItemName + 
+				" where " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(sINDEX.PRODUCTLIQUID_LIQUID_NAME)]).strItemName + 
 				m_cdcConstants.Equals(strLiquidName);
 			
 			SQLiteCommand sqlCommand = null;
@@ -1327,7 +1327,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 			try
 			{
 				string strSql = m_cdcConstants.SelectAllFrom(sTABLES.PRODUCTLIQUIDMOP) +
-					" where " + ((SDBItems)m_slLiquidMOP[m_slLiquidMOP.GetKey(0)]).strItemName + "=" + iLiquidIndex;
+					" where " + ((SDBItems)m_slLiquidMOP[m_slLiquidMOP.GetKey(sINDEX.PRODUCTLIQUIDMOP_LIQUID_ID)]).strItemName + "=" + iLiquidIndex;
 
 				sqlCommand = new SQLiteCommand(strSql, m_sqlConnection);
 				sqlReader = sqlCommand.ExecuteReader();
@@ -1680,14 +1680,14 @@ namespace Honeywell.ValveTool.Database_Explorer
 				"," +  ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(sINDEX.PRODUCTLIQUID_KG_M3)]).strItemName + 
 
 				" from " + sTABLES.PRODUCTLIQUID +
-				" where " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(0)]).strItemName + 
+				" where " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(sINDEX.PRODUCTLIQUID_LIQUID_ID)]).strItemName + 
 				"=" + iMittel;
 			switch(iInternal)
 			{					
 				//only for new liquids
 				case 0:
 				{
-					strSql = strSql + " and " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(2)]).strItemName + "=" + iInternal;
+					strSql = strSql + " and " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(sINDEX.PRODUCTLIQUID_FLAG)]).strItemName + "=" + iInternal;
 					break;
 				}
 
@@ -1765,8 +1765,8 @@ namespace Honeywell.ValveTool.Database_Explorer
 			// SQL string
 			string strSql = 
 				//Die Tabelle Data - dt	
-				"select  dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(0)]).strItemName + 
-				", dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(1)]).strItemName + 
+				"select  dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_ORDERNO)]).strItemName + 
+				", dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_TYPE)]).strItemName + 
 				", dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_VOLTAGE)]).strItemName + 
 				", dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_KVVALUE)]).strItemName + 
 				", dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_INLETCON)]).strItemName + 
@@ -1793,7 +1793,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 				+ " and  dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_TYPE)]).strItemName 
 				+ " like 'M%' and dl." + ((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_LANG_ID)]).strItemName + m_cdcConstants.EqualsAnd(strLanguage) 
 				//Aus dt kann dt verbunden werden
-				+ " dt." + ((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_ORDERNO)]).strItemName + "= dl." + ((SDBItems)m_slProductData[m_slProductData.GetKey(0)]).strItemName); 
+				+ " dt." + ((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_ORDERNO)]).strItemName + "= dl." + ((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_ORDERNO)]).strItemName); 
 
 			float fPrevMagKv = 0;
 			float fNextMagKv = 1000;
@@ -1900,14 +1900,14 @@ namespace Honeywell.ValveTool.Database_Explorer
 								for(int i=0;i<parts_eletricConnector.Length;i++)
 								{
 									string strAccessorySql = strSql + 
-										" where  dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(1)]).strItemName + 
+										" where  dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_TYPE)]).strItemName + 
 										m_cdcConstants.EqualsAnd(parts_eletricConnector[i]) +
 										" dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_VOLTAGE)]).strItemName + 
 										m_cdcConstants.SelectLikeAnd(strSpannung) + 
 										" dl." + ((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_LANG_ID)]).strItemName + 
 										m_cdcConstants.EqualsAnd(strLanguage) + 
 										" dl." + ((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_ORDERNO)]).strItemName + 
-										"= dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(0)]).strItemName;
+										"= dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_ORDERNO)]).strItemName;
 								
 									SQLiteCommand sqlCommand2 = null;
 
@@ -2113,7 +2113,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 				//into the language table
 				" dl." + ((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_LANG_ID)]).strItemName + m_cdcConstants.EqualsAnd(strLanguage) + 
 				//connection between both tables
-				" dl." + ((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_ORDERNO)]).strItemName + "= dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(0)]).strItemName; 
+				" dl." + ((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_ORDERNO)]).strItemName + "= dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_ORDERNO)]).strItemName; 
 			
 			// now all
 			if(strMOP == "%")
@@ -2389,8 +2389,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 			{
 				//get file name for p-t-formulation
 				string strFileName = "";
-				// Column 3 is the first file-name column of productLiquid.
-				SelectProductLiquid(3, iLiquidIndex, ref strFileName);
+				SelectProductLiquid(sINDEX.PRODUCTLIQUID_FILENAME, iLiquidIndex, ref strFileName);
 
 				fTemperaturValue = m_cuUtility.GetLiquidPressure(1.0f, fTemperaturValue, strFileName);
 			}
@@ -2432,7 +2431,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 						" dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_OUTLETCON)]).strItemName + strVentilArtCondition)
 						+ " and  dl." + ((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_LANG_ID)]).strItemName + m_cdcConstants.EqualsAnd(strLanguage) + 
 						" dl." + ((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_ORDERNO)]).strItemName + 
-						"= dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(0)]).strItemName; 
+						"= dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_ORDERNO)]).strItemName; 
 					
 					
 			
@@ -2491,7 +2490,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 						" dl." + ((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_LANG_ID)]).strItemName + 
 						m_cdcConstants.EqualsAnd(strLanguage) + 
 						" dl." + ((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_ORDERNO)]).strItemName + 
-						"= dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(0)]).strItemName;
+						"= dt." + ((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_ORDERNO)]).strItemName;
 					
 					// Oeffnung, Abfrage und Schlieszung
 					SQLiteCommand sqlCommand2 = null;
@@ -2709,7 +2708,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 		{							
 			// Variable strSql represents the SELECT command
 			alList.Clear();
-			string strSql = "select " + ((SDBItems)m_slAppLanguage[m_slAppLanguage.GetKey(0)]).strItemName + " from " + sTABLES.APPLANGUAGE;
+			string strSql = "select " + ((SDBItems)m_slAppLanguage[m_slAppLanguage.GetKey(sINDEX.APPLANGUAGE_LANG_ID)]).strItemName + " from " + sTABLES.APPLANGUAGE;
 		
 			SQLiteCommand sqlCommand = null;
 			SQLiteDataReader sqlReader = null;
@@ -2741,8 +2740,8 @@ namespace Honeywell.ValveTool.Database_Explorer
 		public void SelectVersionFromAppConfig(ref string strProductVersion, ref string strDBVersion)
 		{
 			string strSql = "select " + 
-				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(0)]).strItemName  + "," + 
-				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(2)]).strItemName  +
+				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(sINDEX.APPCONFIG_APPVERSION)]).strItemName  + "," + 
+				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(sINDEX.APPCONFIG_DATABASEVERSION)]).strItemName  +
 				" from " + sTABLES.APPCONFIG;
 			
 			SQLiteCommand sqlCommand = null;
@@ -2775,8 +2774,8 @@ namespace Honeywell.ValveTool.Database_Explorer
 		public bool UpdateVersionForAppConfig(string strProductVersion, string strDBVersion)
 		{					
 			string strSql = "UPDATE " + sTABLES.APPCONFIG + " SET " + 
-				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(0)]).strItemName + m_cdcConstants.Equals(strProductVersion) + 
-				"," + ((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(2)]).strItemName + m_cdcConstants.Equals(strDBVersion);
+				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(sINDEX.APPCONFIG_APPVERSION)]).strItemName + m_cdcConstants.Equals(strProductVersion) + 
+				"," + ((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(sINDEX.APPCONFIG_DATABASEVERSION)]).strItemName + m_cdcConstants.Equals(strDBVersion);
 				
 			return ExecuteCommand(strSql, m_sqlConnection);
 		}
@@ -2820,24 +2819,24 @@ namespace Honeywell.ValveTool.Database_Explorer
 			ExecuteCommand(
 				"CREATE TABLE " + sTABLES.PRODUCTLANGUAGE + 
 				m_cdcConstants.Branches(
-				((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(0)]).strItemName + 
+				((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_ORDERNO)]).strItemName + 
 				" varchar(255) NOT NULL," + 
-				((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(1)]).strItemName + 
+				((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_LANG_ID)]).strItemName + 
 				" varchar(255) NOT NULL," + 
-				((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(2)]).strItemName + 
+				((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_COMMENT)]).strItemName + 
 				" varchar(1000) NULL," + 
-				m_cdcConstants.PrimaryKey(((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(0)]).strItemName + "," + 
-				((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(1)]).strItemName)),
+				m_cdcConstants.PrimaryKey(((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_ORDERNO)]).strItemName + "," + 
+				((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_LANG_ID)]).strItemName)),
 				scConnection);
 			
 			ExecuteCommand(
 				CDatabaseConstants.CREATEINDEXXIF17PRODUCTLANGUAGE + sTABLES.PRODUCTLANGUAGE + m_cdcConstants.Branches(
-				((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(1)]).strItemName),
+				((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_LANG_ID)]).strItemName),
 				scConnection);
 		
 			ExecuteCommand(
 				CDatabaseConstants.CREATEINDEXXIF19PRODUCTLANGUAGE + sTABLES.PRODUCTLANGUAGE + m_cdcConstants.Branches(
-				((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(0)]).strItemName),
+				((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_ORDERNO)]).strItemName),
 				scConnection);
 
 			return true;
@@ -2853,46 +2852,46 @@ namespace Honeywell.ValveTool.Database_Explorer
 			ExecuteCommand(
 				"CREATE TABLE " + sTABLES.PRODUCTDATA + 
 				m_cdcConstants.Branches(
-				((SDBItems)m_slProductData[m_slProductData.GetKey(0)]).strItemName + 
+				((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_ORDERNO)]).strItemName + 
 				" varchar(255) NOT NULL," + 
-				((SDBItems)m_slProductData[m_slProductData.GetKey(1)]).strItemName + 
+				((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_TYPE)]).strItemName + 
 				" varchar(255) NULL," + 
-				((SDBItems)m_slProductData[m_slProductData.GetKey(2)]).strItemName + 
+				((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_ORIFICE_SIZE)]).strItemName + 
 				" float NOT NULL," +
-				((SDBItems)m_slProductData[m_slProductData.GetKey(3)]).strItemName + 
+				((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_REFRIGERANT)]).strItemName + 
 				" varchar(255) NULL," +
-				((SDBItems)m_slProductData[m_slProductData.GetKey(4)]).strItemName + 
+				((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_EVAPTEMPRANGE)]).strItemName + 
 				" varchar(255) NULL," +
-				((SDBItems)m_slProductData[m_slProductData.GetKey(5)]).strItemName + 
+				((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_INLETCON)]).strItemName + 
 				" varchar(255) NULL," +
-				((SDBItems)m_slProductData[m_slProductData.GetKey(6)]).strItemName + 
+				((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_OUTLETCON)]).strItemName + 
 				" varchar(255) NULL," +
-				((SDBItems)m_slProductData[m_slProductData.GetKey(7)]).strItemName + 
+				((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_PRESSURE_EQUALISER_CON)]).strItemName + 
 				" varchar(255) NULL," +
-				((SDBItems)m_slProductData[m_slProductData.GetKey(8)]).strItemName + 
+				((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_STATIC_SUPERHEAT)]).strItemName + 
 				" varchar(255) NULL," +
 
-				((SDBItems)m_slProductData[m_slProductData.GetKey(9)]).strItemName + 
+				((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_CATEGORIE)]).strItemName + 
 				" varchar(255) NULL," +
-				((SDBItems)m_slProductData[m_slProductData.GetKey(10)]).strItemName + 
+				((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_MOP)]).strItemName + 
 				" varchar(255) NULL," +
-				((SDBItems)m_slProductData[m_slProductData.GetKey(11)]).strItemName + 
+				((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_CHARGE_TYPE)]).strItemName + 
 				" varchar(255) NULL," +
-				((SDBItems)m_slProductData[m_slProductData.GetKey(12)]).strItemName + 
+				((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_KVVALUE)]).strItemName + 
 				" varchar(255) NULL," +
-				((SDBItems)m_slProductData[m_slProductData.GetKey(13)]).strItemName + 
+				((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_CONSTRUCTION)]).strItemName + 
 				" varchar(255) NULL," +
-				((SDBItems)m_slProductData[m_slProductData.GetKey(14)]).strItemName + 
+				((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_ORIFICE_TYPE)]).strItemName + 
 				" varchar(255) NULL," +
-				((SDBItems)m_slProductData[m_slProductData.GetKey(15)]).strItemName + 
+				((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_BASE_TYPE)]).strItemName + 
 				" varchar(255) NULL," +
-				((SDBItems)m_slProductData[m_slProductData.GetKey(16)]).strItemName + 
+				((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_COIL_TYPE)]).strItemName + 
 				" varchar(255) NULL," +
-				((SDBItems)m_slProductData[m_slProductData.GetKey(17)]).strItemName + 
+				((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_VOLTAGE)]).strItemName + 
 				" varchar(255) NULL," +
 			
 				m_cdcConstants.PrimaryKey(
-				((SDBItems)m_slProductData[m_slProductData.GetKey(0)]).strItemName)),
+				((SDBItems)m_slProductData[m_slProductData.GetKey(sINDEX.PRODUCTDATA_ORDERNO)]).strItemName)),
 			m_sqlConnection);
 			
 			return true;
@@ -2901,7 +2900,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 		private bool AlterTableAppConfig(SQLiteConnection scConnection)
 		{
 			ExecuteCommand(m_cdcConstants.AlterTable(sTABLES.APPCONFIG,
-				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(1)]).strItemName, 
+				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(sINDEX.APPCONFIG_LANG_ID)]).strItemName, 
 				sTABLES.APPLANGUAGE), 
 				m_sqlConnection);
 			return true;
@@ -2911,12 +2910,12 @@ namespace Honeywell.ValveTool.Database_Explorer
 		{
 			ExecuteCommand(m_cdcConstants.AlterTable(
 				sTABLES.PRODUCTLANGUAGE, 
-				((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(0)]).strItemName, 
+				((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_ORDERNO)]).strItemName, 
 				sTABLES.PRODUCTDATA),
 				scConnection);
 			ExecuteCommand(m_cdcConstants.AlterTable(
 				sTABLES.PRODUCTLANGUAGE, 
-				((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(1)]).strItemName, 
+				((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_LANG_ID)]).strItemName, 
 				sTABLES.APPLANGUAGE), 
 				scConnection);
 			return true;
@@ -2984,13 +2983,13 @@ namespace Honeywell.ValveTool.Database_Explorer
 			bool bSuccess =	ExecuteCommandTransaction(
 				sqlCommand, 
 				"INSERT INTO " + sTABLES.APPCONFIG + m_cdcConstants.Branches(
-				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(0)]).strItemName + "," + 
-				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(1)]).strItemName + "," + 
-				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(2)]).strItemName + "," + 
-				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(3)]).strItemName) + 
+				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(sINDEX.APPCONFIG_APPVERSION)]).strItemName + "," + 
+				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(sINDEX.APPCONFIG_LANG_ID)]).strItemName + "," + 
+				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(sINDEX.APPCONFIG_DATABASEVERSION)]).strItemName + "," + 
+				((SDBItems)m_slAppConfig[m_slAppConfig.GetKey(sINDEX.APPCONFIG_DATE)]).strItemName) + 
 				
 				"select '" + m_cdcConstants.EscapeValue(strVersion) + "', " + 
-				((SDBItems)m_slAppLanguage[m_slAppLanguage.GetKey(0)]).strItemName + ",'" +
+				((SDBItems)m_slAppLanguage[m_slAppLanguage.GetKey(sINDEX.APPLANGUAGE_LANG_ID)]).strItemName + ",'" +
 				m_cdcConstants.EscapeValue(strDBVersion) + "','" + 
 				System.DateTime.Now.ToString()+ "' from " + sTABLES.APPLANGUAGE
 				,true);
