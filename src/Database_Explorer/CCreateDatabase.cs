@@ -914,7 +914,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 				';' // Seperator in file
 				))
 			{
-				case -5:
+				case CUtility.sRETURN_VALUES.TABLE_WAS_NOT_CREATED:
 					m_cuUtility.GetErrorMessage( 
 					m_cuUtility.GetXMLAttrib().m_strDatabaseError_TableNotCreated, 
 						ref strMessage, 
@@ -925,7 +925,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 					m_cuUtility.GetShowMessage().ShowMessageBox(strMessage, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);	
 					return false;
 
-				case 1:
+				case CUtility.sRETURN_VALUES.OK:
 					break;
 				default:
 					return false;
@@ -939,7 +939,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 				';' // Seperator in file
 				))
 			{
-				case -5:
+				case CUtility.sRETURN_VALUES.TABLE_WAS_NOT_CREATED:
 					m_cuUtility.GetErrorMessage( 
 						m_cuUtility.GetXMLAttrib().m_strDatabaseError_TableNotCreated, 
 						ref strMessage, 
@@ -950,7 +950,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 					m_cuUtility.GetShowMessage().ShowMessageBox(strMessage, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);	
 					return false;
 				
-				case 1:
+				case CUtility.sRETURN_VALUES.OK:
 					break;
 				default:
 					return false;
@@ -3015,7 +3015,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 			if(ReadCSVFile(m_strCSVFileName, ref srCSVFile, true) == false)
 				return false;
 
-			if(FillInitialisationProductData(null, m_slProductLanguage, srCSVFile, sTABLES.PRODUCTLANGUAGE, strLanguage, false) != 1)			
+			if(FillInitialisationProductData(null, m_slProductLanguage, srCSVFile, sTABLES.PRODUCTLANGUAGE, strLanguage, false) != CUtility.sRETURN_VALUES.OK)			
 				return false;
 					
 			return true;
@@ -3032,7 +3032,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 			if(ReadCSVFile(m_strCSVFileName, ref srCSVFile, false) == false)
 				return false; 
 		
-			if(FillInitialisationProductData(null, m_slProductData, srCSVFile, sTABLES.PRODUCTDATA, "", false) != 1)			
+			if(FillInitialisationProductData(null, m_slProductData, srCSVFile, sTABLES.PRODUCTDATA, "", false) != CUtility.sRETURN_VALUES.OK)			
 				return false; 
 
 			return true;
@@ -3075,7 +3075,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 		{
 			switch(iTableType)
 			{
-				case 0: //ProdData
+				case CUtility.sUPDATE_FILE_TYPE.UPDATE_PRODUCT: //ProdData
 				{
 					return FillInitialisationProductData(fParent, m_slProductData, strFile, sTABLES.PRODUCTDATA, "", true);
 				}
@@ -3110,7 +3110,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 					break;
 				}
 			}
-			return -6;
+			return CUtility.sRETURN_VALUES.UNKNOWN_LANGUAGE;
 		}
 
 		public bool RefreshCSVString(ref string strCSVValue, ref char[] cSeparator)
@@ -3172,7 +3172,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 
 				// CSV einlessen
 				if(ReadCSVFile(m_strCSVFileName, ref srCSVFileLength, false) == false)
-					return -3;
+					return CUtility.sRETURN_VALUES.NO_CSVFILE_DELIMITER;
 
 				string strValue =  "";
 				while(-1 != srCSVFileLength.Peek())
@@ -3198,7 +3198,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 				if(RefreshCSVString(ref strRowValues, ref cSeparator) == false)
 				{
 					EndUpdate(trans, sqlCommand, pProgressDlg, bUpdate);
-					return -3;
+					return CUtility.sRETURN_VALUES.NO_CSVFILE_DELIMITER;
 				}
 
 				string[] arrColumns = strRowValues.Split(cSeparator);
@@ -3215,7 +3215,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 				if(arrColumns.GetLength(0) != iTableColumns) 
 				{	
 					EndUpdate(trans, sqlCommand, pProgressDlg, bUpdate);
-					return -2;
+					return CUtility.sRETURN_VALUES.BAD_CSVFILE_FORMAT;
 				}
 
 				if(bUpdate)
@@ -3232,7 +3232,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 					if(RefreshCSVString(ref strRowValues, ref cSeparator) == false)
 					{
 						EndUpdate(trans, sqlCommand, pProgressDlg, bUpdate);
-						return -3;
+						return CUtility.sRETURN_VALUES.NO_CSVFILE_DELIMITER;
 					}
 
 					arrColumns = strRowValues.Split(cSeparator);
@@ -3240,7 +3240,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 					if(arrColumns.GetLength(0) > iTableColumns) 
 					{
 						EndUpdate(trans, sqlCommand, pProgressDlg, bUpdate);
-						return -2;
+						return CUtility.sRETURN_VALUES.BAD_CSVFILE_FORMAT;
 					}
 
 					strUpdateCommand = "UPDATE " + strTable + " SET ";
@@ -3319,13 +3319,13 @@ namespace Honeywell.ValveTool.Database_Explorer
 						if(!m_cuUtility.IsDBCreated())
 						{
 							EndUpdate(trans, sqlCommand, pProgressDlg, bUpdate);
-							return -1;
+							return CUtility.sRETURN_VALUES.BAD_EXECUTE_COMMAND;
 						}
 
 						if(!ExecuteCommandTransaction(sqlCommand,strUpdateCommand,true))
 						{
 							EndUpdate(trans, sqlCommand, pProgressDlg, bUpdate);
-							return -1;
+							return CUtility.sRETURN_VALUES.BAD_EXECUTE_COMMAND;
 						}
 					}
 				} 
@@ -3340,13 +3340,13 @@ namespace Honeywell.ValveTool.Database_Explorer
 			catch(Exception exc)
 			{
 				EndUpdate(trans, sqlCommand, pProgressDlg, bUpdate);
-				return -2;
+				return CUtility.sRETURN_VALUES.BAD_CSVFILE_FORMAT;
 			}
 
 			trans.Commit();
 			sqlCommand.Dispose();
 			trans.Dispose();
-			return 1;
+			return CUtility.sRETURN_VALUES.OK;
 		}
 
 		/// <summary>
@@ -3387,12 +3387,12 @@ namespace Honeywell.ValveTool.Database_Explorer
 					char[] cSeparator2={cSeparator};
 				
 					if(RefreshCSVString(ref strRowValues, ref cSeparator2) == false)
-						return -3;
+						return CUtility.sRETURN_VALUES.NO_CSVFILE_DELIMITER;
 
 					string[] arHeader = strRowValues.Split(cSeparator2);
 
 					if(arHeader.GetLength(0) <= 0)
-						return -2;
+						return CUtility.sRETURN_VALUES.BAD_CSVFILE_FORMAT;
 
 					slList.Clear();
 					CDBItems cItem = new CDBItems();
@@ -3414,17 +3414,17 @@ namespace Honeywell.ValveTool.Database_Explorer
 							break;
 					}
 					if(!bResult)
-						return -5;
+						return CUtility.sRETURN_VALUES.TABLE_WAS_NOT_CREATED;
 
 					while(-1 != srCSVFile.Peek())
 					{
 						strRowValues = srCSVFile.ReadLine();
 						if(RefreshCSVString(ref strRowValues, ref cSeparator2) == false)
-							return -3;
+							return CUtility.sRETURN_VALUES.NO_CSVFILE_DELIMITER;
 
 						string[] arrColumns = strRowValues.Split(cSeparator2);
 						if(arrColumns.GetLength(0) > slList.Count) 
-							return -2;
+							return CUtility.sRETURN_VALUES.BAD_CSVFILE_FORMAT;
 
 						string strUpdateCommand = "INSERT INTO " + strTableName;
 
@@ -3476,7 +3476,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 						strUpdateCommand = strUpdateCommand + m_cdcConstants.Branches(strColumnValues);			
 						
 						if(!ExecuteMessageCommand(strUpdateCommand, sqlConnection))
-							return -1;
+							return CUtility.sRETURN_VALUES.BAD_EXECUTE_COMMAND;
 					}
 				}
 				
@@ -3484,9 +3484,9 @@ namespace Honeywell.ValveTool.Database_Explorer
 			catch(Exception exc)
 			{
 				MessageBox.Show(exc.Message, exc.Source);
-				return -2;
+				return CUtility.sRETURN_VALUES.BAD_CSVFILE_FORMAT;
 			}
-			return 1;
+			return CUtility.sRETURN_VALUES.OK;
 		}
 
 		#region InitializeTable..Functions
@@ -3580,7 +3580,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 				version.Minor > sINDEX.MINOR_NT_VERSION)
 				return (int)eOSVersion.WinXP;
 	
-			return -4;
+			return CUtility.sRETURN_VALUES.UNKNOWN_OS;
 		}
 
 		/// <summary>
