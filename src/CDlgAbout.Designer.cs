@@ -467,11 +467,11 @@ namespace Honeywell.ValveTool
 		{
 			try
 			{
-				System.Diagnostics.Process.Start("mailto:" + this.lblEmail.Text); 
+				System.Diagnostics.Process.Start(CUtility.CApplicationConstants.MAILTO + this.lblEmail.Text); 
 			}
 			catch (System.ComponentModel.Win32Exception ex)
 			{
-				if(ex.ErrorCode == -2147467259)
+				if(ex.ErrorCode == CUtility.CApplicationConstants.NOBROWSER)
 					MessageBox.Show(ex.Message, ex.Source);
 			}
 			catch(Exception exc)

@@ -607,7 +607,7 @@ namespace Honeywell.ValveTool
 			{
 				// Only this one error code is reported. Any other Win32Exception from opening the
 				// page is ignored.
-				if( ex.ErrorCode == -2147467259)
+				if( ex.ErrorCode == CUtility.CApplicationConstants.NOBROWSER)
 					MessageBox.Show(ex.Message, ex.Source);
 			}
 			catch(System.Exception ex)

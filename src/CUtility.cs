@@ -41,19 +41,19 @@ namespace Honeywell.ValveTool {
 
 			public float FLICA_CONST_05 = 5;
 
-			public float FLICA_CONST_06 = 0.71f;
+			public float FLICA_CONST_MAXDP_LIQUIDLINE = 0.71f;
 
-			public float FLICA_CONST_07 = 2.01f;
+			public float FLICA_CONST_MAXDP_HOTGASLINE = 2.01f;
 
-			public float FLICA_CONST_08 = 0.61f;
+			public float FLICA_CONST_MAXDP_SUCTIONGASLINE = 0.61f;
 
-			public float FLICA_CONST_09 = 0.04f;
+			public float FLICA_CONST_MINDP = 0.04f;
 
 			public float FLICA_CONST_10 = 1000;
 
-			public float FLICA_CONST_11 = 199;
+			public float FLICA_CONST_MINCAPACITY = 199;
 
-			public float FLICA_CONST_12 = 300000;
+			public float FLICA_CONST_MAXCAPACITY = 300000;
 
 			public float FLICA_CONST_13 = 1;
 
@@ -742,7 +742,7 @@ namespace Honeywell.ValveTool {
 		public CUtility(CSplashScreen control) {
 			m_ceMessages = new CShowMessage(control);
 
-			m_strGasBallastText = "Gasballast";
+			m_strGasBallastText = CApplicationConstants.GASBALLAST;
 
 			m_slLanguage = new SortedList();
 
@@ -936,7 +936,7 @@ namespace Honeywell.ValveTool {
 				if(iItemPos >= CApplicationConstants.ARRAY_START_POSITION && iItemPos < m_slFloatConversion.Count) {
 					object oKey = m_slFloatConversion.GetKey(iItemPos);
 
-					float fConversion = (float)ConvertToFloat(m_slFloatConversion[oKey].ToString(), ref bRet);
+					float fConversion = ConvertToFloat(m_slFloatConversion[oKey].ToString(), ref bRet);
 
 					if(bRet) {
 						return Convert.ToString(fConversion);
@@ -1065,7 +1065,7 @@ namespace Honeywell.ValveTool {
 					if(!bRet) {
 						// For German, a second pass looks for the code "ge" as well.
 						if(strLang == sLanguage.GERMAN) {
-							strLang = "ge";
+							strLang = sLanguage.GERMAN_ENGLISH;
 
 							for(int i = 0; i < finfo.GetLength(CApplicationConstants.ARRAY_DIMENSION); i++) {
 
@@ -1185,11 +1185,11 @@ namespace Honeywell.ValveTool {
 						break;
 					case sUNITS.DECIMAL_2:
 						sUnit.fUnit = 1;
-						sUnit.iFloatPoint = (int)CApplicationConstants.FLOATING_ROUND_2;
+						sUnit.iFloatPoint = CApplicationConstants.FLOATING_ROUND_2;
 						break;
 					default:
 						sUnit.fUnit = 1;
-						sUnit.iFloatPoint = (int)CApplicationConstants.FLOATING_ROUND_1;
+						sUnit.iFloatPoint = CApplicationConstants.FLOATING_ROUND_1;
 						break;
 				}
 
@@ -1201,7 +1201,7 @@ namespace Honeywell.ValveTool {
 
 					sUnit.fUnit = 1;
 
-					sUnit.iFloatPoint = (int)CApplicationConstants.FLOATING_ROUND_1;
+					sUnit.iFloatPoint = CApplicationConstants.FLOATING_ROUND_1;
 				}
 
 				if(bFromTo) {
@@ -1295,7 +1295,7 @@ namespace Honeywell.ValveTool {
 
 						fConstant_02 = get_MinMax(m_sFlicaConstant.FLICA_CONST_02, iMittel);
 
-						fTc = fT0 + 10f;
+						fTc = fT0 + m_sFlicaConstant.FLICA_CONST_03;
 
 						if(fTc < fConstant_01) {
 							fTc = fConstant_01;
@@ -1314,7 +1314,7 @@ namespace Honeywell.ValveTool {
 
 							fTc = fTc - fTu;
 
-							fTu = fT0 + 5f;
+							fTu = fT0 + m_sFlicaConstant.FLICA_CONST_05;
 
 							fTc = fTc + fTu;
 
@@ -1373,9 +1373,7 @@ namespace Honeywell.ValveTool {
 				} 
 				else {
 
-					// The upper limit is read with a literal 2 rather than FLICA_CONST_02. Both
-					// give the same result while that constant stays 2.
-					float fConstant_02 = get_MinMax(2f, iMittel);
+					float fConstant_02 = get_MinMax(m_sFlicaConstant.FLICA_CONST_02, iMittel);
 
 					if(fT0 > fConstant_02) {
 						GetErrorMessage(m_cAttrib.m_strCheckMag_T0TooHigh);
@@ -1436,20 +1434,20 @@ namespace Honeywell.ValveTool {
 						// type 1, 2.01 for type 2 and 0.61 for type 3. Any other fill type is
 						// rejected.
 						switch(iMag_fuellung) {
-							case 1:
-								if(fDp > m_sFlicaConstant.FLICA_CONST_06) {
+							case sMAGFLUEL.MAGFLUERF:
+								if(fDp > m_sFlicaConstant.FLICA_CONST_MAXDP_LIQUIDLINE) {
 									GetErrorMessage(m_cAttrib.m_strCheckMag_DpTooHigh);
 									return false;
 								}
 								break;
-							case 2:
-								if(fDp > m_sFlicaConstant.FLICA_CONST_07) {
+							case sMAGFLUEL.MAGFLUERH:
+								if(fDp > m_sFlicaConstant.FLICA_CONST_MAXDP_HOTGASLINE) {
 									GetErrorMessage(m_cAttrib.m_strCheckMag_DpTooHigh);
 									return false;
 								}
 								break;
-							case 3:
-								if(fDp > m_sFlicaConstant.FLICA_CONST_08) {
+							case sMAGFLUEL.MAGFLUERS:
+								if(fDp > m_sFlicaConstant.FLICA_CONST_MAXDP_SUCTIONGASLINE) {
 									GetErrorMessage(m_cAttrib.m_strCheckMag_DpTooHigh);
 									return false;
 								}
@@ -1459,12 +1457,12 @@ namespace Honeywell.ValveTool {
 								return false;
 						}
 						switch(iMag_fuellung) {
-							case 1:
-							case 2:
-							case 3:
+							case sMAGFLUEL.MAGFLUERF:
+							case sMAGFLUEL.MAGFLUERH:
+							case sMAGFLUEL.MAGFLUERS:
 								// A pressure drop below 0.04 shows a warning, and the capacity
 								// is still checked before the calculation goes ahead.
-								if(fDp < m_sFlicaConstant.FLICA_CONST_09) {
+								if(fDp < m_sFlicaConstant.FLICA_CONST_MINDP) {
 									GetErrorMessage(m_cAttrib.m_strCheckMag_DpTooLow);
 								}
 								break;
@@ -1473,13 +1471,13 @@ namespace Honeywell.ValveTool {
 								return false;
 						}
 
-						if(fSollSize < m_sFlicaConstant.FLICA_CONST_11) {
+						if(fSollSize < m_sFlicaConstant.FLICA_CONST_MINCAPACITY) {
 							GetErrorMessage(m_cAttrib.m_strCheckMag_SmallCapacity);
 
 							return false;
 						}
 
-						if(fSollSize > m_sFlicaConstant.FLICA_CONST_12) {
+						if(fSollSize > m_sFlicaConstant.FLICA_CONST_MAXCAPACITY) {
 							GetErrorMessage(m_cAttrib.m_strCheckMag_BigCapacity);
 
 							return false;
@@ -1659,13 +1657,13 @@ namespace Honeywell.ValveTool {
 			q0 = ConvertUnit(q0, sUNITS.POWER, true);
 
 
-			string strQ0 = Convert.ToString(System.Math.Round(q0, (int)CApplicationConstants.FLOATING_ROUND_3), CultureInfo.CurrentCulture);
+			string strQ0 = Convert.ToString(System.Math.Round(q0, CApplicationConstants.FLOATING_ROUND_3), CultureInfo.CurrentCulture);
 
 			// The current culture may give a comma as decimal separator. It is turned into a dot
 			// so that the ';'-joined result has one fixed format.
 			strQ0 = strQ0.Replace(CApplicationConstants.COMMA, CApplicationConstants.DOT);
 
-			string strVg = Convert.ToString(System.Math.Round(vg, (int)CApplicationConstants.FLOATING_ROUND_3), CultureInfo.CurrentCulture);
+			string strVg = Convert.ToString(System.Math.Round(vg, CApplicationConstants.FLOATING_ROUND_3), CultureInfo.CurrentCulture);
 
 			strVg = strVg.Replace(CApplicationConstants.COMMA, CApplicationConstants.DOT);
 
@@ -1675,7 +1673,7 @@ namespace Honeywell.ValveTool {
 			// one decimal. For example 4500 / 5000 * 100 gives 90.0. If q0 is 0 the float division
 			// gives Infinity or NaN instead of throwing. That result is then dropped by the q0
 			// check below.
-			strSollPercent = Convert.ToString(System.Math.Round(((fQ0_soll / q0) * m_sFlicaConstant.FLICA_CONST_HUNDRED_PERCENT), (int)CApplicationConstants.FLOATING_ROUND_1), CultureInfo.CurrentCulture);
+			strSollPercent = Convert.ToString(System.Math.Round(((fQ0_soll / q0) * m_sFlicaConstant.FLICA_CONST_HUNDRED_PERCENT), CApplicationConstants.FLOATING_ROUND_1), CultureInfo.CurrentCulture);
 
 			strSollPercent = strSollPercent.Replace(CApplicationConstants.COMMA, CApplicationConstants.DOT);
 
@@ -1831,7 +1829,7 @@ namespace Honeywell.ValveTool {
 			}
 
 			catch {
-				strFloatNumber = ",";   //Standard value
+				strFloatNumber = CApplicationConstants.COMMA;   //Standard value
 			}
 
 			return Convert.ToChar(strFloatNumber);
@@ -1969,7 +1967,7 @@ namespace Honeywell.ValveTool {
 		/// </summary>
 		public bool IsInternalVersion() {
 			// Any value other than 0 counts as internal. The registry check keeps it at 0 or 1.
-			return (m_iInternalVersion == sVERSION_TYPE.EXTERNAL ? false : true);
+			return m_iInternalVersion != sVERSION_TYPE.EXTERNAL;
 		}
 		/// <summary>
 		/// Determines if the dabase is already created.
@@ -2024,7 +2022,7 @@ namespace Honeywell.ValveTool {
 					
 					// This sets the default liquid. m_strValueLiquid must hold an integer, or
 					// Convert throws.
-					return (m_dbConnection.SelectDefaultLiquid(m_iInternalVersion, Convert.ToInt32(m_strValueLiquid), ref m_strValueLiquid) ? true : false);
+					return m_dbConnection.SelectDefaultLiquid(m_iInternalVersion, Convert.ToInt32(m_strValueLiquid), ref m_strValueLiquid);
 				}
 			}
 			return false;
@@ -2101,7 +2099,7 @@ namespace Honeywell.ValveTool {
 
 						if(strDz.Length > 1) {
 							if(strDz[1].Length > iStepFloatingPoint) {
-								fConvertingSize = (float)Math.Round(Convert.ToDouble(fConvertingSize), iStepFloatingPoint + 1);
+								fConvertingSize = (float)Math.Round(fConvertingSize, iStepFloatingPoint + 1);
 
 								strConvertToString = fConvertingSize.ToString();
 							}
@@ -2166,7 +2164,7 @@ namespace Honeywell.ValveTool {
 
 					if(strDz.Length > 1) {
 						if(strDz[1].Length > iStepFloatingPoint) {
-							fConvertingSize = (float)Math.Round(Convert.ToDouble(fConvertingSize), iStepFloatingPoint + 1);
+							fConvertingSize = (float)Math.Round(fConvertingSize, iStepFloatingPoint + 1);
 
 							strConvertToString = fConvertingSize.ToString();
 						}
@@ -2273,7 +2271,7 @@ namespace Honeywell.ValveTool {
 						strUnits[CApplicationConstants.ARRAY_START_INDEX_1] = strUnits[CApplicationConstants.ARRAY_START_INDEX_1].Insert(CApplicationConstants.ARRAY_START_POSITION, CApplicationConstants.CELSIUMCHAR);
 
 					if(!m_slTemperatureUnits.ContainsKey(strUnits[CApplicationConstants.ARRAY_START_INDEX_1]))
-						m_slTemperatureUnits.Add(strUnits[CApplicationConstants.ARRAY_START_INDEX_1], cUnits.GetUnits(ConvertToFloat(strUnits[CApplicationConstants.UNIT_MESSURE], ref bRet), (int)CApplicationConstants.FLOATING_ROUND_1));
+						m_slTemperatureUnits.Add(strUnits[CApplicationConstants.ARRAY_START_INDEX_1], cUnits.GetUnits(ConvertToFloat(strUnits[CApplicationConstants.UNIT_MESSURE], ref bRet), CApplicationConstants.FLOATING_ROUND_1));
 				}
 			}
 
@@ -2302,12 +2300,12 @@ namespace Honeywell.ValveTool {
 						// false.
 						if(CApplicationConstants.WCON == strUnits[CApplicationConstants.ARRAY_START_POSITION]) {
 							if(!m_slValveCoilVoltageWUnits.ContainsKey(strUnits[CApplicationConstants.ARRAY_START_INDEX_1]))
-								m_slValveCoilVoltageWUnits.Add(strUnits[CApplicationConstants.ARRAY_START_INDEX_1], cUnits.GetUnits(ConvertToFloat(strUnits[CApplicationConstants.ARRAY_START_POSITION], ref bRet), (int)CApplicationConstants.FLOATING_ROUND_1));
+								m_slValveCoilVoltageWUnits.Add(strUnits[CApplicationConstants.ARRAY_START_INDEX_1], cUnits.GetUnits(ConvertToFloat(strUnits[CApplicationConstants.ARRAY_START_POSITION], ref bRet), CApplicationConstants.FLOATING_ROUND_1));
 						}
 						else
 							if(CApplicationConstants.GCON == strUnits[CApplicationConstants.ARRAY_START_POSITION]) {
 								if(!m_slValveCoilVoltageGUnits.ContainsKey(strUnits[CApplicationConstants.ARRAY_START_INDEX_1]))
-									m_slValveCoilVoltageGUnits.Add(strUnits[CApplicationConstants.ARRAY_START_INDEX_1], cUnits.GetUnits(ConvertToFloat(strUnits[CApplicationConstants.ARRAY_START_POSITION], ref bRet), (int)CApplicationConstants.FLOATING_ROUND_1));
+									m_slValveCoilVoltageGUnits.Add(strUnits[CApplicationConstants.ARRAY_START_INDEX_1], cUnits.GetUnits(ConvertToFloat(strUnits[CApplicationConstants.ARRAY_START_POSITION], ref bRet), CApplicationConstants.FLOATING_ROUND_1));
 							}
 					}
 				}
@@ -3197,7 +3195,7 @@ namespace Honeywell.ValveTool {
 				if(strOldLanguage != m_strLanguage) {
 					string[] strSplitResult = strLanguage.Split(CApplicationConstants.LANGSPLIT);
 
-					if(!m_clXML.LoadCTDocument(Application.StartupPath + CApplicationConstants.DIRECTORY_DELIMITER + CUtility.CApplicationConstants.VALUE_LANGUAGE + CApplicationConstants.DIRECTORY_DELIMITER  + strSplitResult[0] + CApplicationConstants.XML_EXTENSION))
+					if(!m_clXML.LoadCTDocument(Application.StartupPath + CApplicationConstants.DIRECTORY_DELIMITER + CUtility.CApplicationConstants.VALUE_LANGUAGE + CApplicationConstants.DIRECTORY_DELIMITER  + strSplitResult[CApplicationConstants.LANG_LCID] + CApplicationConstants.XML_EXTENSION))
 						return false;
 
 					LoadErrorMessages();
@@ -3252,7 +3250,7 @@ namespace Honeywell.ValveTool {
 
 			// The message pump runs a fixed number of times while the parent stays topmost. Then
 			// focus is handed to the browser window by toggling TopMost.
-			for(int iLoop = 0; iLoop < 100000; iLoop++) {
+			for(int iLoop = 0; iLoop < CApplicationConstants.HELPDALAY; iLoop++) {
 				Application.DoEvents();
 			}
 
