@@ -506,8 +506,7 @@ namespace Honeywell.ValveTool
 			btUpdateOK.Focus();
 			Cursor = Cursors.AppStarting;
 			
-			IntPtr hWnd					= new IntPtr();
-			hWnd						= this.Handle;
+			IntPtr hWnd					= this.Handle;
 
 			// The folder picker starts at the current path, and its result becomes the new path
 			// for listing and installing.

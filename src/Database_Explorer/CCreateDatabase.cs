@@ -1210,7 +1210,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 				if(sqlCommand != null)
 					sqlCommand.Dispose();
 			}
-			return alList.Count > 0 ? true : false;
+			return alList.Count > 0;
 		}
 
 		
@@ -1270,7 +1270,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 					sqlCommand.Dispose();
 			}
 
-			return strReturn == "" ? false : true; 
+			return strReturn != ""; 
 		}
 
 		public int GetLiquidIndex(string strLiquidName)
@@ -1332,13 +1332,13 @@ namespace Honeywell.ValveTool.Database_Explorer
 				sqlCommand = new SQLiteCommand(strSql, m_sqlConnection);
 				sqlReader = sqlCommand.ExecuteReader();
 				
-				// get all MOP names
-				ArrayList arrMopNames = new ArrayList();
-				GetMOPFromTable(ref arrMopNames, strLiquidName, strFullingType);
-              
-				// get all values of MOPs
-				ArrayList arrMopRanges = new ArrayList();
+				// get all MOP values
 				ArrayList arrMopValues = new ArrayList();
+				GetMOPFromTable(ref arrMopValues, strLiquidName, strFullingType);
+              
+				// get the column names and temperature ranges of the MOPs
+				ArrayList arrMopNames = new ArrayList();
+				ArrayList arrMopRanges = new ArrayList();
 				
 				if(sqlReader.Read())
 				{
@@ -1347,17 +1347,17 @@ namespace Honeywell.ValveTool.Database_Explorer
 					// other.
 					for(int i =1; i<sqlReader.FieldCount; i++)
 					{
-						arrMopRanges.Add(sqlReader.GetName(i));		
-						arrMopValues.Add(sqlReader.GetValue(i));			
+						arrMopNames.Add(sqlReader.GetName(i));		
+						arrMopRanges.Add(sqlReader.GetValue(i));			
 					}
 				}
 
 
 				// fill temperature lists
 				fillTempValues(ref alMOPTemperatureList, 
+					arrMopNames, 
 					arrMopRanges, 
-					arrMopValues, 
-					ref arrMopNames, 
+					ref arrMopValues, 
 					cboControl, 
 					strFullingType
 					);
@@ -1378,10 +1378,9 @@ namespace Honeywell.ValveTool.Database_Explorer
 		}
 
 		/// <summary>
-		/// The caller passes the MOP values as the third argument and the MOP names as the fourth.
-		/// So inside this method arrMopRanges holds the column names and arrMopValues holds the
-		/// cell values, the reverse of what the parameter names say. The branches below depend on
-		/// the order of the tests. "-55" is tested before "-5", and "+15" before "+5" would never
+		/// arrMopRanges holds the temperature ranges of the liquid's MOP columns and arrMopValues
+		/// the MOP values of the products. The branches below depend on the order of the tests.
+		/// "-55" is tested before "-5", and "+15" before "+5" would never
 		/// be reached, because "+15" contains "+1" and not "+5", so the more specific token has to
 		/// come first.
 		/// </summary>
@@ -1570,7 +1569,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 				
 				while(sqlReader.Read())
 				{	
-					alTargetMOPList.Add((string)sqlReader[0].ToString());
+					alTargetMOPList.Add(sqlReader[0].ToString());
 				}
 			}
 			catch(Exception excp)
@@ -1879,7 +1878,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 						// Field 2 is the voltage. Only valves with voltage "0", that is without
 						// their own coil, get coil accessories. These are looked up by the
 						// comma-separated type list in field 7, which is the coil type.
-						if(sqlReader.GetValue(2).Equals((object)"0"))
+						if(sqlReader.GetValue(2).Equals("0"))
 						{
 							// Add accessoire for mag valve
 							strSql = 
@@ -1892,7 +1891,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 								", dl." + ((SDBItems)m_slProductLanguage[m_slProductLanguage.GetKey(sINDEX.PRODUCTLANGUAGE_COMMENT)]).strItemName +
 								" from productData dt ,productLanguage dl " ;
 
-							if(!sqlReader.GetValue(7).ToString().Equals((object)"0"))
+							if(!sqlReader.GetValue(7).ToString().Equals("0"))
 							{
 
 								string[] parts_eletricConnector = sqlReader.GetValue(7).ToString().Split(',');
@@ -2165,7 +2164,6 @@ namespace Honeywell.ValveTool.Database_Explorer
 				while(sqlReader.Read())
 				{	
 					bWasHit = true;
-					ArrayList objectArray = new ArrayList();
 					DataRow drRow = dtTable.NewRow();
 					// The column order is fixed by CreateProductDataColumnSelect plus the
 					// equaliser column. The last field is the equaliser connection and the one
@@ -2200,11 +2198,8 @@ namespace Honeywell.ValveTool.Database_Explorer
 									drRow[i] = " ";									
 								break;
 
-							// Column 13 is not shown. Its value is collected into objectArray,
-							// which is never read afterwards.
+							// Column 13 is not shown.
 							case 13:
-											
-								objectArray.Add(sqlReader.GetValue(i-1).ToString());
 								break;
 
 							default:
@@ -2583,7 +2578,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 								// when it is not "0". The remaining cells are left blank.
 								drRow[i] = i >= 3 && i != 5 ? "" : sqlReader.GetValue(i-1).ToString();
 
-								if(i == 9 && !sqlReader.GetValue(i-1).Equals((object)"0"))
+								if(i == 9 && !sqlReader.GetValue(i-1).Equals("0"))
 								{
 									drRow[i] = sqlReader.GetValue(i-1).ToString();
 								}
@@ -2594,7 +2589,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 								// column 9 when it is not "0".
 								drRow[i] = i >= 3 && i != 7 && i != 8 ? "" : sqlReader.GetValue(i-1).ToString();
 
-								if(i == 9 && !sqlReader.GetValue(i-1).Equals((object)"0"))
+								if(i == 9 && !sqlReader.GetValue(i-1).Equals("0"))
 								{
 									drRow[i] = sqlReader.GetValue(i-1).ToString();
 								}
@@ -2618,7 +2613,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 						{
 							// For rows that are not kits, both null and "0" are shown as empty.
 							// Column 4 gets a decimal point in place of the comma.
-							drRow[i] = sqlReader.GetValue(i-1) != (object)DBNull.Value && !sqlReader.GetValue(i-1).Equals((object)"0") ?
+							drRow[i] = sqlReader.GetValue(i-1) != DBNull.Value && !sqlReader.GetValue(i-1).Equals("0") ?
 								sqlReader.GetValue(i-1).ToString() : "";
 
 							if(i == 4)
@@ -3174,10 +3169,9 @@ namespace Honeywell.ValveTool.Database_Explorer
 				if(ReadCSVFile(m_strCSVFileName, ref srCSVFileLength, false) == false)
 					return CUtility.sRETURN_VALUES.NO_CSVFILE_DELIMITER;
 
-				string strValue =  "";
 				while(-1 != srCSVFileLength.Peek())
 				{
-					strValue = srCSVFileLength.ReadLine();
+					srCSVFileLength.ReadLine();
 					iLines++;
 				}
 			}
@@ -3193,7 +3187,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 			try
 			{
 				string strRowValues = srCSVFile.ReadLine();
-				char[] cSeparator = {(char)';'};
+				char[] cSeparator = {';'};
 				
 				if(RefreshCSVString(ref strRowValues, ref cSeparator) == false)
 				{

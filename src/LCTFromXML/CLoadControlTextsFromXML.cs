@@ -347,8 +347,7 @@ namespace Honeywell.ValveTool.LCTFromXML
                                         // instance. A second default row cannot change them.
                                         if (m_alDefaultMOPOhneValues.Count == 0)
                                         {
-                                            string[] arrayBuf = { "" };
-                                            arrayBuf = xnodlistBuffer.Item(iActNode).Attributes.Item(alAttributNames.IndexOf("default")).Value.Split(';');
+                                            string[] arrayBuf = xnodlistBuffer.Item(iActNode).Attributes.Item(alAttributNames.IndexOf("default")).Value.Split(';');
 
                                             for (Int32 iActArray = 0; iActArray < arrayBuf.Length; iActArray++)
                                             {
@@ -356,10 +355,9 @@ namespace Honeywell.ValveTool.LCTFromXML
                                             }
                                         }
 
-                                        string[] arrayBuf1 = { "" };
                                         // Values are split at ';'. For example, "-10;0;10" gives
                                         // three temperature entries.
-                                        arrayBuf1 = xnodlistBuffer.Item(iActNode).Attributes.Item(alAttributNames.IndexOf("value")).Value.Split(';');
+                                        string[] arrayBuf1 = xnodlistBuffer.Item(iActNode).Attributes.Item(alAttributNames.IndexOf("value")).Value.Split(';');
 
                                         for (Int32 iActArray = 0; iActArray < arrayBuf1.Length; iActArray++)
                                         {

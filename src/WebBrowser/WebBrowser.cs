@@ -76,7 +76,7 @@ namespace Honeywell.ValveTool.WebBrowser {
             base.OnHandleCreated(e);
             // Navigate takes its optional flags, target frame, post data and headers by ref as
             // objects, so each needs its own local variable.
-            object p1 = (int)0;
+            object p1 = 0;
             object p2 = String.Empty;
             object p3 = String.Empty;
             object p4 = String.Empty;
