@@ -43,7 +43,7 @@ namespace Honeywell.ValveTool
 			// The language string is split on ';' and only the part before the first separator
 			// names the file, e.g. "en;English" gives "en.xml".
 			split		= strLanguage.Split(separators);
-			strFile		= split[0] + ".xml";
+			strFile		= split[CUtility.CApplicationConstants.LANG_LCID] + ".xml";
 			try
             {
                 // The file is opened only to test that the help page for this language exists and
@@ -55,9 +55,9 @@ namespace Honeywell.ValveTool
 			{
 				// Falls back to German; this file is not checked, so if it is also missing the
 				// browser is still pointed at it.
-				strLanguage	= "de;Deutsch";
+				strLanguage	= CUtility.CApplicationConstants.LANGUAGE;
 				split		= strLanguage.Split(separators);
-				strFile		= split[0] + ".xml";
+				strFile		= split[CUtility.CApplicationConstants.LANG_LCID] + ".xml";
 			}
 			// The same missing-argument object is passed for all four optional Navigate
 			// parameters.

@@ -802,7 +802,7 @@ namespace Honeywell.ValveTool
 			if(m_dtResult != null && dgResult.CurrentRowIndex >= 0 && dgResult.CurrentRowIndex < m_dtResult.Rows.Count)
 				strType = m_dtResult.Rows[dgResult.CurrentRowIndex][2].ToString();
 
-			if(!m_cuUtility.PreviewPDF(m_cuUtility.GetLanguage().Split(CUtility.CApplicationConstants.LANGSPLIT)[0], strType))
+			if(!m_cuUtility.PreviewPDF(m_cuUtility.GetLanguage().Split(CUtility.CApplicationConstants.LANGSPLIT)[CUtility.CApplicationConstants.LANG_LCID], strType))
 				m_cuUtility.GetErrorMessage(m_cuUtility.GetXMLAttrib().m_strKatalogError_NoLangPreviewFileSource);
 		}
 

@@ -1171,13 +1171,13 @@ namespace Honeywell.ValveTool.Database_Explorer
 			{					
 
 				//No special liquids
-				case 0:
+				case CUtility.sVERSION_TYPE.EXTERNAL:
 				{
 					strSql = strSql + " where " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(sINDEX.PRODUCTLIQUID_FLAG)]).strItemName + "=" + iInternal;
 					break;
 				}
 
-				case 1:
+				case CUtility.sVERSION_TYPE.INTERNAL:
 				default:
 				{	
 					break;
@@ -1230,7 +1230,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 
 			switch(iInternal)
 			{
-			case 0:
+			case CUtility.sVERSION_TYPE.EXTERNAL:
 			{
 				// new Kaeltemittel
 				strSql = strSql + " where " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(sINDEX.PRODUCTLIQUID_FLAG)]).strItemName + "=" + iInternal +
@@ -1238,7 +1238,7 @@ namespace Honeywell.ValveTool.Database_Explorer
 				break;
 			}
 
-			case 1:
+			case CUtility.sVERSION_TYPE.INTERNAL:
 			default:
 				{					
 					//not new Kaeltemittel
@@ -1684,13 +1684,13 @@ namespace Honeywell.ValveTool.Database_Explorer
 			switch(iInternal)
 			{					
 				//only for new liquids
-				case 0:
+				case CUtility.sVERSION_TYPE.EXTERNAL:
 				{
 					strSql = strSql + " and " + ((SDBItems)m_slProductLiquid[m_slProductLiquid.GetKey(sINDEX.PRODUCTLIQUID_FLAG)]).strItemName + "=" + iInternal;
 					break;
 				}
 
-				case 1:
+				case CUtility.sVERSION_TYPE.INTERNAL:
 				default:
 				{						
 					break;
