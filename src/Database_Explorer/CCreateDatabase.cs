@@ -3613,11 +3613,11 @@ namespace Honeywell.ValveTool.Database_Explorer
 						iOSSystem == (int)eOSVersion.Win2K || 
 						iOSSystem == (int)eOSVersion.WinXP)
 					{
-						rk = key.OpenSubKey(@"SYSTEM\ControlSet001\Services\" + CDatabaseConstants.SQL_SERVICE_NAME);
+						rk = key.OpenSubKey(CUtility.CApplicationConstants.KEY_SQLSERVICE_WINNT);
 					}
 					else
 					{
-						rk = key.OpenSubKey(@"SOFTWARE\Microsoft\MSSQLServer\Setup");
+						rk = key.OpenSubKey(CUtility.CApplicationConstants.KEY_SQLSERVICE_WIN98);
 					}
 
 					string strMsdeExe = "";
